@@ -119,11 +119,11 @@ namespace CL3D
 		    MessageBox.Show(str, CLIFE3D_TEXTE.ProjektTexte[helplang, 0], MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 		 else {
-		    MessageBox.Show(DD_Texte.Dialogtexte[helplang, 5], CLIFE3D_TEXTE.ProjektTexte[helplang, 0], MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+		    MessageBox.Show(DD_Texte.Dialogtexte[helplang, 6], CLIFE3D_TEXTE.ProjektTexte[helplang, 0], MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 	    } catch {
 		if(ctl != null) {
-		    MessageBox.Show(DD_Texte.Dialogtexte[helplang, 5], CLIFE3D_TEXTE.ProjektTexte[helplang, 0], MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+		    MessageBox.Show(DD_Texte.Dialogtexte[helplang, 6], CLIFE3D_TEXTE.ProjektTexte[helplang, 0], MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 	    }
 	    // Marks the request as handled so the default help handling does not also run.

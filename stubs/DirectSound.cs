@@ -1,0 +1,2 @@
+namespace Microsoft.DirectX { }
+namespace Microsoft.DirectX.DirectSound { }
