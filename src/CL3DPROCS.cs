@@ -17,6 +17,13 @@ namespace CL3D
         {
             BGlobals = BasisGlobals;
             CL3DGlobals = CLife3DGlobals;
+            // Schattierungen der eingebauten Paletten; die Anwenderpalette beginnt als Kopie der ersten
+            int[] Schritt = { 12, 12, 12, 12, -10, 10, 8, -8 };
+            for (int p = 0; p < 8; p++)
+            {
+                Schattierungen(CL3DGlobals.ZPal_Eingebaut[p], false, Schritt[p], Schritt[p], Schritt[p]);
+            }
+            CL3DGlobals.ZPal_Eingebaut[0].CopyTo(CL3DGlobals.ZPalAnwender, 0);
         }
 
         public bool RREingUmw(ref int RRLeben, ref int RRNeue, string Regel) { return false; }

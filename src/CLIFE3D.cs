@@ -30,6 +30,10 @@ namespace CL3D
             ZproZ = new int[MatrixEbenen, MatrixZeilen];
         }
 
+        /// <summary>Nächste Generation berechnen (alle Zellen zugleich, 26 Nachbarn).</summary>
+        public void Generation_berechnen() { }
+        /// <summary>Alle Zellen löschen (Generation 0).</summary>
+        public void Matrix_loeschen() { }
         public void Zellenfarbe(short Zelleninhalt, out Color Farbe, out short Zusatz) { Farbe = Color.Black; Zusatz = 0; }
         public void Zellenausgabe(int Modus, Graphics Grafik, Bitmap Bild, int Nachbarn, Point Koord, bool Bitmapausgabe, Color Farbe, bool Zusatz) { }
     }

@@ -14,6 +14,10 @@ namespace CL3D
         {
         }
 
+        /// <summary>Mausposition in der Zeichenfläche; Klick schaltet die Zelle darunter um.</summary>
+        public void Zelleneingabe_Maus(System.Drawing.Point Mauspos, bool Klick) { }
+        /// <summary>Die Eingabeebene um Schritte wechseln (Mausrad, Bild auf/ab).</summary>
+        public void Ebene_wechseln(int Schritte) { }
         public void diffuser_Ebenendivisor(float Faktor) { }
     }
 }

@@ -15,6 +15,10 @@ namespace CL3D
         public CLIFE3D CLife3D;
         public ABLAUF_DIALOG Ablauf_Dialog;
         public DARSTELLUNG_DIALOG Darstellung_Dialog;
+        // Statusleiste: Panels 0 Zustand, 1 Generation, 2 Ebene, 3 Zellen, 4 Mauszelle, 5 Meldung
+        public StatusBar Statusleiste;
+        public HScrollBar HRollbalken;
+        public VScrollBar VRollbalken;
         private BASIS_GLOBALS BGlobals;
         private CLIFE3D_GLOBALS CL3DGlobals;
 

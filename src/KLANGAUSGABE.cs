@@ -13,5 +13,10 @@ namespace CL3D
         public KLANGAUSGABE(BASIS_GLOBALS BasisGlobals, CLIFE3D_GLOBALS CLife3DGlobals)
         {
         }
+
+        /// <summary>Die zuletzt ausgegebene Generation abspielen (Zellen mit Bit 0x01).</summary>
+        public void Klangausgabe() { }
+        /// <summary>Anforderung aus ClGrafikklangInit (3 Klangfeld, 6 Reihenfolge, C_ANSCHLAG) umsetzen.</summary>
+        public void Klang_Init(int Anforderung) { }
     }
 }

@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+using zenraTra;
+
+namespace CL3D.Tests
+{
+    /// <summary>
+    /// Creates the program's objects as Programm.Main does and shows the main window, so tests run
+    /// through the objects the program itself joins. Application.DoEvents() pumps its messages.
+    /// </summary>
+    public static class Programmstart
+    {
+        public static HAUPTFENSTER Starten(out BASIS_GLOBALS BGlobals, out CLIFE3D_GLOBALS CL3DGlobals)
+        {
+            BGlobals = new BASIS_GLOBALS();
+            CL3DGlobals = new CLIFE3D_GLOBALS();
+            HAUPTFENSTER Hauptfenster = new HAUPTFENSTER(BGlobals, CL3DGlobals);
+            Hauptfenster.Show();
+            Application.DoEvents();
+            return Hauptfenster;
+        }
+    }
+}
