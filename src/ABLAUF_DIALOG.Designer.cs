@@ -172,12 +172,12 @@ namespace CL3D
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.Sounds_TabPage);
-            this.tabControl1.Controls.Add(this.Klang_TabPage);
-            this.tabControl1.Controls.Add(this.Gestalten_TabPage);
-            this.tabControl1.Controls.Add(this.Suchen_TabPage);
-            this.tabControl1.Controls.Add(this.Generationen_TabPage);
             this.tabControl1.Controls.Add(this.Programm_TabPage);
+            this.tabControl1.Controls.Add(this.Generationen_TabPage);
+            this.tabControl1.Controls.Add(this.Suchen_TabPage);
+            this.tabControl1.Controls.Add(this.Gestalten_TabPage);
+            this.tabControl1.Controls.Add(this.Klang_TabPage);
+            this.tabControl1.Controls.Add(this.Sounds_TabPage);
             this.tabControl1.Location = new System.Drawing.Point(8, 8);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
@@ -773,16 +773,16 @@ namespace CL3D
             this.Zellen_s_Textlabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.Zellen_s_Textlabel.Location = new System.Drawing.Point(10, 68);
             this.Zellen_s_Textlabel.Name = "Zellen_s_Textlabel";
-            this.Zellen_s_Textlabel.Size = new System.Drawing.Size(180, 20);
+            this.Zellen_s_Textlabel.Size = new System.Drawing.Size(200, 20);
             this.Zellen_s_Textlabel.TabIndex = 1;
             this.Zellen_s_Textlabel.Text = "Zellen/s";
             // 
             // Zellen_s_Ausgabelabel
             // 
             this.Zellen_s_Ausgabelabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.Zellen_s_Ausgabelabel.Location = new System.Drawing.Point(196, 68);
+            this.Zellen_s_Ausgabelabel.Location = new System.Drawing.Point(216, 68);
             this.Zellen_s_Ausgabelabel.Name = "Zellen_s_Ausgabelabel";
-            this.Zellen_s_Ausgabelabel.Size = new System.Drawing.Size(84, 20);
+            this.Zellen_s_Ausgabelabel.Size = new System.Drawing.Size(64, 20);
             this.Zellen_s_Ausgabelabel.TabIndex = 2;
             this.Zellen_s_Ausgabelabel.Text = "";
             // 
