@@ -62,7 +62,7 @@ namespace CL3D
                 {
                     if (!RREingUmw(ref Leben, ref Neue, Regeln[i]))
                     {
-                        throw new InvalidDataException(Path.GetFileName(Datei) + " (" + (i + 1) + "): " + Regeln[i]);
+                        throw new InvalidDataException((i + 1) + ": " + Regeln[i]);
                     }
                 }
                 BGlobals.BPrj.ThreadSynchroStart();
@@ -93,8 +93,8 @@ namespace CL3D
                     return;
                 }
                 string[] w = Namenswerte(Datei, Namen, null);
-                bool Gest = bool.Parse(w[0]), RRListe = bool.Parse(w[1]), Zufall = bool.Parse(w[4]), Nachfrage = bool.Parse(w[7]);
-                int Leben = Zahl(w[2], 0, 134217727), Neue = Zahl(w[3], 0, 67108863), Wechsel = Zahl(w[5], 1, int.MaxValue), Ende = Zahl(w[6], 1, int.MaxValue);
+                bool Gest = Wahr(w, Namen, 0), RRListe = Wahr(w, Namen, 1), Zufall = Wahr(w, Namen, 4), Nachfrage = Wahr(w, Namen, 7);
+                int Leben = Zahl(w, Namen, 2, 0, 134217727), Neue = Zahl(w, Namen, 3, 0, 67108863), Wechsel = Zahl(w, Namen, 5, 1, int.MaxValue), Ende = Zahl(w, Namen, 6, 1, int.MaxValue);
                 BGlobals.BPrj.ThreadSynchroStart();
                 G.Gestalten = Gest;
                 G.ausRRListe = RRListe;
@@ -125,9 +125,9 @@ namespace CL3D
                     return;
                 }
                 string[] w = Namenswerte(Datei, Namen, null);
-                int Takt = Zahl(w[0], G.TAKTVAR_TABELLE[0], G.TAKTVAR_TABELLE[10]), Modus = Zahl(w[1], 1, 6), Leerfeld = Zahl(w[3], 1, 5);
-                int Tiefe = Zahl(w[4], 0, int.MaxValue), Sounds = Zahl(w[5], G.LAUTSTAERKE_TABELLE[11], 0), Thema = Zahl(w[6], 1, 4);
-                bool Muster = bool.Parse(w[2]);
+                int Takt = Zahl(w, Namen, 0, G.TAKTVAR_TABELLE[0], G.TAKTVAR_TABELLE[10]), Modus = Zahl(w, Namen, 1, 1, 6), Leerfeld = Zahl(w, Namen, 3, 1, 5);
+                int Tiefe = Zahl(w, Namen, 4, 0, int.MaxValue), Sounds = Zahl(w, Namen, 5, G.LAUTSTAERKE_TABELLE[11], 0), Thema = Zahl(w, Namen, 6, 1, 4);
+                bool Muster = Wahr(w, Namen, 2);
                 BGlobals.BPrj.ThreadSynchroStart();
                 G.ClKlangtakt = Takt;
                 G.ClKlangmodus = Modus;
@@ -159,7 +159,17 @@ namespace CL3D
                     File.WriteAllLines(Datei, Array.ConvertAll(CL3DGlobals.ZellenPal, c => c.ToArgb().ToString("X8")));
                     return;
                 }
-                Color[] Pal = Array.ConvertAll(Zeilen_Lesen(Datei, (int)GlobalsStatisch.AnzZPal), z => Color.FromArgb(int.Parse(z, NumberStyles.HexNumber, CultureInfo.InvariantCulture)));
+                string[] Zeilen = Zeilen_Lesen(Datei, (int)GlobalsStatisch.AnzZPal);
+                Color[] Pal = new Color[Zeilen.Length];
+                for (int i = 0; i < Zeilen.Length; i++)
+                {
+                    int w;
+                    if (!int.TryParse(Zeilen[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture, out w))
+                    {
+                        throw new InvalidDataException((i + 1) + ": " + Zeilen[i]);
+                    }
+                    Pal[i] = Color.FromArgb(w);
+                }
                 BGlobals.BPrj.ThreadSynchroStart();
                 Pal.CopyTo(CL3DGlobals.ZPalAnwender, 0);
                 BGlobals.BPrj.ThreadSynchroEnde();
@@ -200,6 +210,7 @@ namespace CL3D
         /// </summary>
         private void Dateiaufgabe(bool laden, string[] Endungen, string Ordner, ref bool fehler, Action<string> Aufgabe)
         {
+            string Datei = null;
             try
             {
                 using (FileDialog Dlg = laden ? (FileDialog)new OpenFileDialog() : new SaveFileDialog())
@@ -211,17 +222,20 @@ namespace CL3D
                         Directory.CreateDirectory(Ordner);
                         Dlg.InitialDirectory = Ordner;
                     }
-                    if ((CL3DGlobals.Color3DLIFE != null ? Dlg.ShowDialog(CL3DGlobals.Color3DLIFE) : Dlg.ShowDialog()) == DialogResult.OK)
+                    if ((CL3DGlobals.Color3DLIFE != null ? Dlg.ShowDialog(CL3DGlobals.Color3DLIFE) : Dlg.ShowDialog()) != DialogResult.OK)
                     {
-                        Aufgabe(Dlg.FileName);
-                        fehler = false;
+                        return;
                     }
+                    Datei = Dlg.FileName;
                 }
+                Aufgabe(Datei);
+                fehler = false;
             }
             catch (Exception ex)
             {
+                // Formatfehler der Datei mit ihrem Namen melden
                 SystemSounds.Hand.Play();
-                BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
+                BGlobals.BPrj.Ausnahmeprotokollierung(ex is InvalidDataException ? new InvalidDataException(Path.GetFileName(Datei) + ": " + ex.Message, ex) : ex, true);
             }
         }
 
@@ -231,7 +245,7 @@ namespace CL3D
             string[] Zeilen = Array.FindAll(Array.ConvertAll(File.ReadAllLines(Datei), z => z.Trim()), z => z.Length > 0);
             if (Zeilen.Length != Anzahl)
             {
-                throw new InvalidDataException(Path.GetFileName(Datei) + ": " + Zeilen.Length + " / " + Anzahl);
+                throw new InvalidDataException(Zeilen.Length + " / " + Anzahl);
             }
             return Zeilen;
         }
@@ -259,19 +273,31 @@ namespace CL3D
                 int i = t > 0 ? Array.IndexOf(Namen, Zeile.Substring(0, t).Trim()) : -1;
                 if (i < 0 || Gelesen[i] != null)
                 {
-                    throw new InvalidDataException(Path.GetFileName(Datei) + ": " + Zeile);
+                    throw new InvalidDataException(Zeile);
                 }
                 Gelesen[i] = Zeile.Substring(t + 1).Trim();
             }
             return Gelesen;
         }
 
-        private static int Zahl(string Text, int Min, int Max)
+        /// <summary>Wert i von Namenswerte als ganze Zahl von Min bis Max.</summary>
+        private static int Zahl(string[] Werte, string[] Namen, int i, int Min, int Max)
         {
-            int w = int.Parse(Text, NumberStyles.Integer, CultureInfo.InvariantCulture);
-            if (w < Min || w > Max)
+            int w;
+            if (!int.TryParse(Werte[i], NumberStyles.Integer, CultureInfo.InvariantCulture, out w) || w < Min || w > Max)
             {
-                throw new InvalidDataException(Text);
+                throw new InvalidDataException(Namen[i] + "=" + Werte[i]);
+            }
+            return w;
+        }
+
+        /// <summary>Wert i von Namenswerte als True oder False.</summary>
+        private static bool Wahr(string[] Werte, string[] Namen, int i)
+        {
+            bool w;
+            if (!bool.TryParse(Werte[i], out w))
+            {
+                throw new InvalidDataException(Namen[i] + "=" + Werte[i]);
             }
             return w;
         }

@@ -167,7 +167,6 @@ namespace CL3D
             if (Anzahl == 0)
             {
                 Mitte_setzen();
-                Zeichenflaeche_leeren();
             }
             else
             {
@@ -183,7 +182,6 @@ namespace CL3D
             CL3DGlobals.Generation = 0;
             Matrix_geaendert();
             Gen_0_Eing |= 1;
-            Zeichenflaeche_leeren();
         }
 
         public void Zellenfarbe(short Zelleninhalt, out Color Farbe, out short Zusatz)

@@ -60,10 +60,6 @@ namespace CL3D
                 CL.MatrixX[Ebene, Index] = CL.Neuzelle(Ebene, Zeile, Spalte);
             }
             CL.Matrix_geaendert();
-            if (CL3DGlobals.ZellenAnz == 0)
-            {
-                Zeichenflaeche_leeren();
-            }
             Statuszeile(32);
             CL3DGlobals.Ausgabezwang = true;
             BGlobals.Pause_Aussetzen = true;
@@ -82,19 +78,6 @@ namespace CL3D
         public void diffuser_Ebenendivisor(float Faktor)
         {
             Ebenendivisor = 1.0f + Math.Max(0.0f, Math.Min(3.0f, Faktor));
-        }
-
-        /// <summary>Hintergrundbild und Zeichenfläche mit der Hintergrundfarbe füllen (AUSGABE zeichnet ohne Zellen nichts).</summary>
-        protected void Zeichenflaeche_leeren()
-        {
-            if (BGlobals.BitmapGrafik != null)
-            {
-                BGlobals.BitmapGrafik.Clear(CL3DGlobals.ZellenPal[0]);
-            }
-            if (BGlobals.GDIPlus != null && !BGlobals.SymbolSize)
-            {
-                BGlobals.GDIPlus.Clear(CL3DGlobals.ZellenPal[0]);
-            }
         }
 
         private void Statuszeile(int Felder)

@@ -67,7 +67,7 @@ namespace CL3D
             int i;
             // Projektmenü: [0] Start/Pause, [1] Trennlinie, [2..9] die acht Einträge von CLIFE3D_MENUE_TEXTE
             Projekt_Menue = new MenuItem();
-            StartPause_Item = new MenuItem("", new EventHandler(StartPause_Click), Shortcut.CtrlP);
+            StartPause_Item = new MenuItem("", new EventHandler(StartPause_Click));
             Projekt_Menue.MenuItems.Add(StartPause_Item);
             Projekt_Menue.MenuItems.Add("-");
             EventHandler[] Projekt_Handler = { Zelleneingabe_Click, Klangausgabe_Click, Generation0_Click, null,
@@ -433,12 +433,6 @@ namespace CL3D
                 BGlobals.GDIPlus = Zeichenflaeche.CreateGraphics();
                 BGlobals.GDIPlusClientSize = Zeichenflaeche.ClientSize;
                 Fenstergroesse();
-                if (!Mitte_gesetzt)
-                {
-                    CL3DGlobals.MatrAusgNp = new Point((CLife3D.MatrixSpalten - CL3DGlobals.FensterGr.X) / 2 + 1,
-                                                       (CLife3D.MatrixZeilen - CL3DGlobals.FensterGr.Y) / 2 + 1);
-                    Mitte_gesetzt = true;
-                }
                 CL3DGlobals.Ausgabezwang = true;
                 BGlobals.Pause_Aussetzen = true;
             }
@@ -693,6 +687,13 @@ namespace CL3D
                     Zellengroesse_anpassen();
                 }
                 Fenstergroesse();
+                if (!Mitte_gesetzt)
+                {
+                    // beim ersten Mal (das Fenster ist ausgelegt) die Matrixmitte zeigen
+                    CL3DGlobals.MatrAusgNp = new Point((CLife3D.MatrixSpalten - CL3DGlobals.FensterGr.X) / 2 + 1,
+                                                       (CLife3D.MatrixZeilen - CL3DGlobals.FensterGr.Y) / 2 + 1);
+                    Mitte_gesetzt = true;
+                }
                 Ausgabe_laeuft = true;
             }
             else if (CL3DGlobals.Aktion == 5 && !BGlobals.Pause_Aussetzen && Jetzt < Wartebis)
@@ -763,6 +764,9 @@ namespace CL3D
             if (StartPause_Item.Checked == CL3DGlobals.Ende)
             {
                 StartPause_Item.Checked = !CL3DGlobals.Ende;
+                CL3DProcs.StatusBarText(2, CL3DGlobals.Aktion, CL3DGlobals.konstant, CL3DGlobals.alternierend, CL3DGlobals.ausgestorben,
+                                        CL3DGlobals.Generation, CLife3D.AusgabeEbene, CL3DGlobals.ZellenAnz,
+                                        CL3DGlobals.MausZellenPos, CLife3D.Gestalten_Neu);
             }
         }
 

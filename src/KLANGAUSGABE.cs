@@ -73,9 +73,11 @@ namespace CL3D
                             Ebenennoten.Add(new DSOUND.Klangnote { Dauer = Dauer, Pause = true });
                             Ebenenzellen.Add(0);
                         }
+                        // der Farbindex k * 256 / Farbanzahl ergibt die Farbstufe k zurück
+                        int Farbstufe = (((Inhalt >> 8) & 0xFF) * Tonleiter.Length + 255) / 256;
                         int Spalte = Ordnung[j] % Spalten;
                         DSOUND.Klangnote Note = new DSOUND.Klangnote();
-                        Note.Tonstufe = Math.Min(Grundton + Tonleiter[((Inhalt >> 8) & 0xFF) % Tonleiter.Length], DSound.Tonstufen - 1);
+                        Note.Tonstufe = Math.Min(Grundton + Tonleiter[Farbstufe % Tonleiter.Length], DSound.Tonstufen - 1);
                         Note.Dauer = Dauer;
                         Note.Pan = CL3DGlobals.Sound_Bewegung ? (2 * Spalte - (Spalten - 1)) * 10000 / (Spalten - 1) : 0;
                         Ebenennoten.Add(Note);

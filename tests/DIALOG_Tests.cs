@@ -1,0 +1,97 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using zenraTra;
+
+namespace CL3D.Tests
+{
+    /// <summary>
+    /// Both dialogs opened from the main menu as the program opens them: typed values are checked
+    /// by the first commit's LostFocus handlers, Abbrechen restores the snapshot, OK keeps the tab.
+    /// </summary>
+    public class DIALOG_Tests : IDisposable
+    {
+        private BASIS_GLOBALS BGlobals;
+        private CLIFE3D_GLOBALS CL3DGlobals;
+        private HAUPTFENSTER Hauptfenster;
+
+        public DIALOG_Tests()
+        {
+            Hauptfenster = Programmstart.Starten(out BGlobals, out CL3DGlobals);
+        }
+
+        public void Dispose()
+        {
+            Hauptfenster.Close();
+        }
+
+        private static T Element<T>(Form Dialog, string Name) where T : Control
+        {
+            return (T)Dialog.Controls.Find(Name, true)[0];
+        }
+
+        /// <summary>Text eintippen und den Fokusverlust auslösen, wie ihn das Steuerelement meldet.</summary>
+        private static void Eintippen(TextBox Feld, string Text)
+        {
+            Feld.Text = Text;
+            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Feld, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Ablaufdialog_prueft_Eingaben_und_Abbrechen_stellt_wieder_her()
+        {
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[6].PerformClick();
+            ABLAUF_DIALOG Dialog = Hauptfenster.Ablauf_Dialog;
+            Assert.Same(Hauptfenster, Dialog.Owner);
+            TextBox Mindestzeit = Element<TextBox>(Dialog, "Mindestzeit_TextBox");
+            int vorher = CL3DGlobals.Mindestzeit;
+
+            Eintippen(Mindestzeit, "-5");
+            Assert.Equal(vorher, CL3DGlobals.Mindestzeit);
+            Assert.Equal(vorher.ToString(), Mindestzeit.Text);
+
+            Eintippen(Mindestzeit, "250");
+            Assert.Equal(250, CL3DGlobals.Mindestzeit);
+            Assert.Equal(250, Element<HScrollBar>(Dialog, "Mindestzeit_ScrollBar").Value);
+
+            Element<Button>(Dialog, "Abbrechen").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(vorher, CL3DGlobals.Mindestzeit);
+            Assert.Null(Hauptfenster.Ablauf_Dialog);
+
+            // OK merkt sich die Seite; das nächste Öffnen zeigt sie wieder
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[6].PerformClick();
+            Element<TabControl>(Hauptfenster.Ablauf_Dialog, "tabControl1").SelectedIndex = 2;
+            Element<Button>(Hauptfenster.Ablauf_Dialog, "OK").PerformClick();
+            Application.DoEvents();
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[6].PerformClick();
+            Application.DoEvents();
+            Assert.Equal(2, Element<TabControl>(Hauptfenster.Ablauf_Dialog, "tabControl1").SelectedIndex);
+        }
+
+        [Fact]
+        public void Darstellungsdialog_prueft_Farbanzahl_und_Abbrechen_stellt_Ebenen_wieder_her()
+        {
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[7].PerformClick();
+            DARSTELLUNG_DIALOG Dialog = Hauptfenster.Darstellung_Dialog;
+            int Farbanzahl = CL3DGlobals.Farbanzahl;
+            int Ebenen = CL3DGlobals.Ebenen_Darstellung;
+
+            Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "300");
+            Assert.Equal(Farbanzahl, CL3DGlobals.Farbanzahl);
+            Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "200");
+            Assert.Equal(200, CL3DGlobals.Farbanzahl);
+
+            Element<TabControl>(Dialog, "tabControl1").SelectedIndex = 3;
+            Element<RadioButton>(Dialog, "Ebenen_2D_RadioButton").PerformClick();
+            Assert.Equal(1, CL3DGlobals.Ebenen_Darstellung);
+
+            Element<Button>(Dialog, "Abbrechen").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(Ebenen, CL3DGlobals.Ebenen_Darstellung);
+            Assert.Equal(Farbanzahl, CL3DGlobals.Farbanzahl);
+            Assert.Null(Hauptfenster.Darstellung_Dialog);
+        }
+    }
+}
