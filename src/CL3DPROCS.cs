@@ -206,8 +206,14 @@ namespace CL3D
         public void Rollbalkenverw(Point Zeilenbereich, Point Spaltenbereich, Point MatrAusgNp, bool Neugestaltung)
         {
             HAUPTFENSTER Fenster = CL3DGlobals.Color3DLIFE;
+            Point Alt = CL3DGlobals.MatrAusgNp;
             Rollbalken_setzen(Fenster.VRollbalken, Zeilenbereich, MatrAusgNp.Y, CL3DGlobals.FensterGr.Y, Neugestaltung, false);
             Rollbalken_setzen(Fenster.HRollbalken, Spaltenbereich, MatrAusgNp.X, CL3DGlobals.FensterGr.X, Neugestaltung, true);
+            // AUSGABE hat die Lage schon mit dem alten Wert berechnet: neu zeichnen
+            if (CL3DGlobals.MatrAusgNp != Alt)
+            {
+                CL3DGlobals.Ausgabezwang = true;
+            }
         }
 
         /// <summary>Ein Rollbalken; MatrAusgNp wird vor dem Wert gesetzt, damit ValueChanged ihn schon gleich findet.</summary>

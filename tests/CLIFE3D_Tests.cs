@@ -37,7 +37,7 @@ namespace CL3D.Tests
             return (CL.MatrixX[e, z * CL.MatrixSpalten + s] & 0x80) != 0;
         }
 
-        /// <summary>Eine ganze Ausgabe wie der Ablauf; true, wenn eine Ebene gezeichnet wurde.</summary>
+        /// <summary>Ganze Ausgaben wie der Ablauf, bis keine neue angefordert ist; true, wenn eine Ebene gezeichnet wurde.</summary>
         private static bool Ausgeben(CLIFE3D_GLOBALS G, CLIFE3D CL)
         {
             int Ebenen = G.Ebenen_Ausgaben;
@@ -46,7 +46,7 @@ namespace CL3D.Tests
                 G.Aktion = 2;
                 CL.Ausgabe();
             }
-            while (G.Aktion != 1 && G.Aktion != 3);
+            while (G.Aktion != 1 && G.Aktion != 3 || G.Ausgabezwang);
             return G.Ebenen_Ausgaben > Ebenen;
         }
 
@@ -252,7 +252,7 @@ namespace CL3D.Tests
                 Assert.Equal(new Point(69, 49), G.MausZellenPos);
                 Assert.Equal(CLIFE3D_TEXTE.StatusBarTexte[0, 3] + " 69, 49", F.Statusleiste.Panels[4].Text);
                 Assert.True(Ausgeben(G, CL));
-                P = Pixel(G, 50, 70);               // die Ausgabe legt MatrAusgNp in den Bereich der Rollbalken
+                P = Pixel(G, 50, 70);               // die Ausgabe legt MatrAusgNp in den Rollbalkenbereich
                 Assert.NotEqual(G.ZellenPal[0].ToArgb(), B.BasisBitmap.GetPixel(P.X, P.Y).ToArgb());
 
                 CL.Zelleneingabe_Maus(new Point(P.X + G.ZPGr, P.Y), false);     // nur bewegt

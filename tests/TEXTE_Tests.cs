@@ -55,6 +55,15 @@ namespace CL3D.Tests
         {
             foreach (Control Kind in Element.Controls)
             {
+                if (Kind is TabPage)
+                {
+                    ((TabControl)Element).SelectedTab = (TabPage)Kind;
+                    Application.DoEvents();
+                }
+                else if (!Kind.Visible)
+                {
+                    continue;
+                }
                 if (Kind is ButtonBase || Kind is GroupBox || Kind is TabPage)
                 {
                     Assert.False(string.IsNullOrWhiteSpace(Kind.Text), Kind.Name + " ohne Text");
