@@ -215,6 +215,7 @@ namespace CL3D {
 						Klangtakt_TrackBar.SetRange (0,999) ;
 						Klangtakt_TrackBar.TickFrequency = 100 ;
 						Klangtakt_TrackBar.Value = Takt_Sliderposition (CL3DGlobals.ClKlangtakt) ;
+						Zellen_s_Ausgabelabel.Text = (CL3DGlobals.ClKlangtakt / 60.0).ToString ("F1") ;
 					}
 					if (Text_Init) {
 						Klang_CheckBox.Text = AD_Texte.KlangDlg_Texte[userlang,0,0] ;
@@ -313,6 +314,7 @@ namespace CL3D {
 				// it even if the conversion throws.
 				BGlobals.BPrj.ThreadSynchroStart() ;
 				CL3DGlobals.ClKlangtakt = Takt_Variable (Klangtakt_TrackBar.Value) ;
+				Zellen_s_Ausgabelabel.Text = (CL3DGlobals.ClKlangtakt / 60.0).ToString ("F1") ;
 			} finally {
 				BGlobals.BPrj.ThreadSynchroEnde() ;
 			}

@@ -125,8 +125,8 @@ namespace CL3D
                     return;
                 }
                 string[] w = Namenswerte(Datei, Namen, null);
-                int Takt = Zahl(w, Namen, 0, G.TAKTVAR_TABELLE[0], G.TAKTVAR_TABELLE[10]), Modus = Zahl(w, Namen, 1, 1, 6), Leerfeld = Zahl(w, Namen, 3, 1, 5);
-                int Tiefe = Zahl(w, Namen, 4, 0, int.MaxValue), Sounds = Zahl(w, Namen, 5, G.LAUTSTAERKE_TABELLE[11], 0), Thema = Zahl(w, Namen, 6, 1, 4);
+                int Takt = Zahl(w, Namen, 0, G.TAKTVAR_TABELLE[0], G.TAKTVAR_TABELLE[10] - 1), Modus = Zahl(w, Namen, 1, 1, 6), Leerfeld = Zahl(w, Namen, 3, 1, 5);
+                int Tiefe = Zahl(w, Namen, 4, 0, 10), Sounds = Zahl(w, Namen, 5, G.LAUTSTAERKE_TABELLE[11], 0), Thema = Zahl(w, Namen, 6, 1, 4);
                 bool Muster = Wahr(w, Namen, 2);
                 BGlobals.BPrj.ThreadSynchroStart();
                 G.ClKlangtakt = Takt;

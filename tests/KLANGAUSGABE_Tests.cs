@@ -15,7 +15,7 @@ namespace CL3D.Tests
     public class KLANGAUSGABE_Tests : IDisposable
     {
         static readonly string Datei = Path.Combine(Path.GetTempPath(), "CL3D_DirectSound.wav");
-        const int RAHMEN = 60000 / 1200 * 22050 / 1000;     // frames of one note at 1200 cells per minute
+        const int RAHMEN = 60000 / 1197 * 22050 / 1000;     // frames of one note at 1197 cells per minute
         HAUPTFENSTER Fenster;
         BASIS_GLOBALS BG;
         CLIFE3D_GLOBALS G;
@@ -23,7 +23,7 @@ namespace CL3D.Tests
         public KLANGAUSGABE_Tests()
         {
             Fenster = Programmstart.Starten(out BG, out G);
-            G.ClKlangtakt = 1200;
+            G.ClKlangtakt = 1197;                           // the slider's end (999)
             Menue(3);                                       // Projekt > Klangausgabe: on
         }
 
