@@ -637,9 +637,11 @@ namespace CL3D
       rrliste = Rechenregel_ComboBox.Text;
       if (this.CL3DGlobals.Color3DLIFE.CL3DProcs.RREingUmw(ref CL3DGlobals.RRLeben, ref CL3DGlobals.RRNeue, rrliste))
       {
+        this.GenerationenInit = true;
         this.Rechenregel_ComboBox.Items.RemoveAt(CL3DGlobals.RRIndex);
         this.Rechenregel_ComboBox.Items.Insert(CL3DGlobals.RRIndex,rrliste);
         this.Rechenregel_ComboBox.Text = rrliste;
+        this.GenerationenInit = false;
         CL3DGlobals.RRAdr[CL3DGlobals.RRIndex].Remove(0, CL3DGlobals.RRAdr[CL3DGlobals.RRIndex].Length);
         CL3DGlobals.RRAdr[CL3DGlobals.RRIndex].Insert(0, rrliste);
         //--- Vorkehrungen bei Abbruch treffen  

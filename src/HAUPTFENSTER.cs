@@ -150,6 +150,17 @@ namespace CL3D
             Ablauftimer.Tick += new EventHandler(Ablauftimer_Tick);
         }
 
+        // Der Ablauftimer gehört zu keinem Container; er endet mit dem Fenster.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Ablauftimer.Dispose();
+                Blinker_aus();
+            }
+            base.Dispose(disposing);
+        }
+
         private string Projektname()
         {
             return CLIFE3D_TEXTE.ProjektTexte[BGlobals.User_Language - 1, (int)CLIFE3D_TEXTE.Projekttext.Projekt];
@@ -589,36 +600,30 @@ namespace CL3D
         /// <summary>Minimiert mit fertiger Ausgabe: Titel blinkt zwischen Programmname und "G. n", einige Signaltöne.</summary>
         public void BlinkerTimerHandler(object sender, ElapsedEventArgs e)
         {
-            try
+            // ohne BPrj-Sperre: während die Meldung der Ausgabe offen ist, hält der Ablauf sie
+            if (!BGlobals.SymbolSize)
             {
-                BGlobals.BPrj.ThreadSynchroStart();
-                if (!BGlobals.SymbolSize)
-                {
-                    Blinker_aus();
-                    return;
-                }
-                Blinkphase = !Blinkphase;
-                Titeltext(Blinkphase ? Projektname() : "G. " + CL3DGlobals.Generation.ToString(), true);
-                if (CL3DGlobals.Tonsignal < 3)
-                {
-                    CL3DGlobals.Tonsignal++;
-                    System.Media.SystemSounds.Beep.Play();
-                }
+                Blinker_aus();
+                return;
             }
-            finally
+            Blinkphase = !Blinkphase;
+            Titeltext(Blinkphase ? Projektname() : "G. " + CL3DGlobals.Generation.ToString(), true);
+            if (CL3DGlobals.Tonsignal < 3)
             {
-                BGlobals.BPrj.ThreadSynchroEnde();
+                CL3DGlobals.Tonsignal++;
+                System.Media.SystemSounds.Beep.Play();
             }
         }
 
         private void Blinker_aus()
         {
+            System.Timers.Timer Blinkertimer = CL3DGlobals.BlinkerTimer;
             CL3DGlobals.Blinker = false;
-            if (CL3DGlobals.BlinkerTimer != null)
+            CL3DGlobals.BlinkerTimer = null;
+            if (Blinkertimer != null)
             {
-                CL3DGlobals.BlinkerTimer.Stop();
-                CL3DGlobals.BlinkerTimer.Dispose();
-                CL3DGlobals.BlinkerTimer = null;
+                Blinkertimer.Stop();
+                Blinkertimer.Dispose();
             }
         }
 
@@ -720,6 +725,10 @@ namespace CL3D
             if (CL3DGlobals.Aktion == 1 || CL3DGlobals.Aktion == 3)
             {
                 Ausgabe_beendet(Eingabe);
+            }
+            else if (Eingabe)
+            {
+                CL3DGlobals.Aktion = 4;     // zwischen den Schritten zeigt Aktion die Eingabe an
             }
         }
 

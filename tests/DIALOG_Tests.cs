@@ -55,9 +55,20 @@ namespace CL3D.Tests
             Assert.Equal(250, CL3DGlobals.Mindestzeit);
             Assert.Equal(250, Element<HScrollBar>(Dialog, "Mindestzeit_ScrollBar").Value);
 
+            // Regelwahl aus der Liste: die Masken folgen; der Fokusverlust der Liste behält die Wahl
+            ComboBox Regeln = Element<ComboBox>(Dialog, "Rechenregel_ComboBox");
+            Regeln.SelectedIndex = 1;
+            Assert.Equal(1, CL3DGlobals.RRIndex);
+            Assert.Equal(0xE0, CL3DGlobals.RRLeben);
+            Assert.Equal(0x20, CL3DGlobals.RRNeue);
+            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Regeln, new object[] { EventArgs.Empty });
+            Assert.Equal(1, Regeln.SelectedIndex);
+            Assert.Equal(1, CL3DGlobals.RRIndex);
+
             Element<Button>(Dialog, "Abbrechen").PerformClick();
             Application.DoEvents();
             Assert.Equal(vorher, CL3DGlobals.Mindestzeit);
+            Assert.Equal(0, CL3DGlobals.RRIndex);
             Assert.Null(Hauptfenster.Ablauf_Dialog);
 
             // OK merkt sich die Seite; das nächste Öffnen zeigt sie wieder
