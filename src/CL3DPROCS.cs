@@ -85,7 +85,8 @@ namespace CL3D
 
         /// <summary>
         /// Index des Zellendurchmessers in der aktiven Tabelle (Modus 0: der erste Eintrag nicht unter Zellen_d,
-        /// sonst der letzte nicht darüber); setzt Zellen_d, ZPGr, den Tabellenindex und ClHalbe2.
+        /// sonst der letzte nicht darüber); setzt Zellen_d, ZPGr und den Tabellenindex
+        /// (ClHalbe2 setzt der Ablauf vor der nächsten Ausgabe).
         /// </summary>
         public int Zellen_d_Array_Index(ref float Zellen_d, int Modus)
         {
@@ -128,8 +129,6 @@ namespace CL3D
             {
                 CL3DGlobals.Z_d_Einf_Index = Index;
             }
-            int Halbe = BGlobals.GDIPlusClientSize.Width / 2;
-            CL3DGlobals.ClHalbe2 = CL3DGlobals.ZPGr < 0 ? Halbe + 1 : Halbe - Halbe % CL3DGlobals.ZPGr + CL3DGlobals.ZPGr;
             return Index;
         }
 
