@@ -17,8 +17,10 @@ namespace CL3D
         /// </summary>
         public void Farbwert_Format_Umwandlung(ref int Farbwert, bool zum_Dialog)
         {
-            int w = ((Farbwert & 0xFF) << 16) | (Farbwert & 0xFF00) | ((Farbwert >> 16) & 0xFF);
-            Farbwert = zum_Dialog ? w : w | unchecked((int)0xFF000000);
+            // Monos ColorDialog führt CustomColors im Format von Color.ToArgb, Windows als 0x00BBGGRR.
+            bool Mono = Type.GetType("Mono.Runtime") != null;
+            int w = Mono ? Farbwert : ((Farbwert & 0xFF) << 16) | (Farbwert & 0xFF00) | ((Farbwert >> 16) & 0xFF);
+            Farbwert = zum_Dialog && !Mono ? w : w | unchecked((int)0xFF000000);
         }
 
         /// <summary>

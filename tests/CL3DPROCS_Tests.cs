@@ -17,7 +17,8 @@ namespace CL3D.Tests
         {
             int w = Color.FromArgb(0x12, 0x34, 0x56).ToArgb();
             Procs.Farbwert_Format_Umwandlung(ref w, true);
-            Assert.Equal(0x00563412, w);
+            // Windows: 0x00BBGGRR; Monos ColorDialog liest CustomColors mit Color.FromArgb
+            Assert.Equal(System.Type.GetType("Mono.Runtime") != null ? unchecked((int)0xFF123456) : 0x00563412, w);
             Procs.Farbwert_Format_Umwandlung(ref w, false);
             Assert.Equal(unchecked((int)0xFF123456), w);
         }
