@@ -12,12 +12,12 @@ namespace CL3D
     public partial class CL3DPROCS
     {
         /// <summary>
-        /// Wandelt Color.ToArgb (0xAARRGGBB) in das Format von ColorDialog.CustomColors (0x00BBGGRR)
-        /// um (zum_Dialog) und zurück (Alpha 255).
+        /// Wandelt Color.ToArgb (0xAARRGGBB) in das Format von ColorDialog.CustomColors um (zum_Dialog)
+        /// und zurück (Alpha 255).
         /// </summary>
         public void Farbwert_Format_Umwandlung(ref int Farbwert, bool zum_Dialog)
         {
-            // Monos ColorDialog führt CustomColors im Format von Color.ToArgb, Windows als 0x00BBGGRR.
+            // Windows führt CustomColors als 0x00BBGGRR, Monos ColorDialog im Format von Color.ToArgb.
             bool Mono = Type.GetType("Mono.Runtime") != null;
             int w = Mono ? Farbwert : ((Farbwert & 0xFF) << 16) | (Farbwert & 0xFF00) | ((Farbwert >> 16) & 0xFF);
             Farbwert = zum_Dialog && !Mono ? w : w | unchecked((int)0xFF000000);
