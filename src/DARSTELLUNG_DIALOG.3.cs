@@ -32,13 +32,6 @@ namespace CL3D
                 // While true, RGB_ScrollBars_ValueChanged ignores the value changes made here.
                 PaletteInit = true;
 
-                // Palette files belong to the full version only.
-                if (BGlobals.TESTVERSION)
-                {
-                    Palette_Speichern_Button.Enabled = false;
-                    Palette_Laden_Button.Enabled = false;
-                }
-
                 if (Kontrollen_Init)
                 {
                     // View 1 shows the shading steps (-17..17), the other views one palette entry

@@ -13,7 +13,7 @@ namespace CL3D.Tests
         private static readonly CL3DPROCS Procs = new CL3DPROCS(new BASIS_GLOBALS(), new CLIFE3D_GLOBALS());
 
         [Fact]
-        public void Farbwert_Format_Umwandlung_tauscht_Rot_und_Blau_und_setzt_Alpha()
+        public void Farbwert_Format_Umwandlung_folgt_dem_ColorDialog_und_setzt_Alpha()
         {
             int w = Color.FromArgb(0x12, 0x34, 0x56).ToArgb();
             Procs.Farbwert_Format_Umwandlung(ref w, true);
