@@ -1113,6 +1113,8 @@ namespace CL3D
             this.Text = "Ablaufsteuerung";
             this.Load += new System.EventHandler(this.LoadHandler);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ABLAUF_DIALOG_HelpRequested);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F1_KeyDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ABLAUF_DIALOG_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ABLAUF_DIALOG_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.Klangtakt_TrackBar)).EndInit();
@@ -1162,6 +1164,19 @@ namespace CL3D
 
         }
         #endregion
+
+        /// <summary>
+        /// Monos X11-Treiber meldet F1 nicht als Hilfeanforderung (WM_HELP); dort löst die Taste sie
+        /// hier aus, wie Windows es selbst tut.
+        /// </summary>
+        private void F1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == System.Windows.Forms.Keys.F1 && System.Type.GetType("Mono.Runtime") != null)
+            {
+                this.OnHelpRequested(new System.Windows.Forms.HelpEventArgs(System.Windows.Forms.Control.MousePosition));
+                e.Handled = true;
+            }
+        }
 
         #region Variablen
 
