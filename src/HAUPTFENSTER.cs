@@ -207,7 +207,7 @@ namespace CL3D
                 if (CL3DGlobals.AktGen || CL3DGlobals.GenNull)
                 {
                     // Die Eingabe endet, die Generation wird ganz gezeigt und der Ablauf beginnt.
-                    Eingabe_beenden();
+                    Eingabemodus(false, false);
                     CL3DGlobals.Ende = false;
                 }
                 else
@@ -222,14 +222,15 @@ namespace CL3D
             }
         }
 
-        private void Eingabe_beenden()
+        /// <summary>Eingabemodus setzen (AktGen, GenNull); Aktion 4 während der Eingabe, sonst 1, und neu zeichnen.</summary>
+        private void Eingabemodus(bool AktGen, bool GenNull)
         {
-            CL3DGlobals.AktGen = false;
-            CL3DGlobals.GenNull = false;
-            CL3DGlobals.Aktion = 1;
+            CL3DGlobals.AktGen = AktGen;
+            CL3DGlobals.GenNull = GenNull;
+            CL3DGlobals.Aktion = AktGen || GenNull ? 4 : 1;
             CL3DGlobals.Ausgabezwang = true;
             BGlobals.Pause_Aussetzen = true;
-            Zelleneingabe_Item.Checked = false;
+            Zelleneingabe_Item.Checked = AktGen || GenNull;
         }
 
         private void Zelleneingabe_Click(object sender, EventArgs e)
@@ -237,18 +238,7 @@ namespace CL3D
             try
             {
                 BGlobals.BPrj.ThreadSynchroStart();
-                if (CL3DGlobals.AktGen || CL3DGlobals.GenNull)
-                {
-                    Eingabe_beenden();
-                }
-                else
-                {
-                    CL3DGlobals.AktGen = true;
-                    CL3DGlobals.Aktion = 4;
-                    CL3DGlobals.Ausgabezwang = true;
-                    BGlobals.Pause_Aussetzen = true;
-                    Zelleneingabe_Item.Checked = true;
-                }
+                Eingabemodus(!(CL3DGlobals.AktGen || CL3DGlobals.GenNull), false);
             }
             finally
             {
@@ -262,11 +252,7 @@ namespace CL3D
             {
                 BGlobals.BPrj.ThreadSynchroStart();
                 CLife3D.Matrix_loeschen();
-                CL3DGlobals.GenNull = true;
-                CL3DGlobals.Aktion = 4;
-                CL3DGlobals.Ausgabezwang = true;
-                BGlobals.Pause_Aussetzen = true;
-                Zelleneingabe_Item.Checked = true;
+                Eingabemodus(CL3DGlobals.AktGen, true);
             }
             finally
             {
