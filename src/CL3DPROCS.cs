@@ -162,7 +162,7 @@ namespace CL3D
 
             if ((Felder & 2) != 0)
             {
-                int Wort = Aktion == 4 ? 6 : CL3DGlobals.Ende ? 7 : Aktion == 1 || Aktion == 3 ? 4 : 5;
+                int Wort = Aktion == 4 ? 6 : CL3DGlobals.Ende || Fenster.Pause ? 7 : Aktion == 1 || Aktion == 3 ? 4 : 5;
                 Felder_[0].Text = CLIFE3D_TEXTE.StatusBarTexte[l, Wort];
             }
             if ((Felder & 16) != 0)

@@ -20,6 +20,8 @@ namespace CL3D
         public StatusBar Statusleiste;
         public HScrollBar HRollbalken;
         public VScrollBar VRollbalken;
+        // Pause des Anwenders (Start/Pause), getrennt von Ende, dem Ende des Ablaufs
+        public bool Pause = true;
         private BASIS_GLOBALS BGlobals;
         private CLIFE3D_GLOBALS CL3DGlobals;
 
@@ -206,13 +208,14 @@ namespace CL3D
                 BGlobals.BPrj.ThreadSynchroStart();
                 if (CL3DGlobals.AktGen || CL3DGlobals.GenNull)
                 {
-                    // Die Eingabe endet, die Generation wird ganz gezeigt und der Ablauf beginnt.
+                    // Die Eingabe endet, die Generation wird ganz gezeigt; der Ablauf bleibt angehalten.
                     Eingabemodus(false, false);
-                    CL3DGlobals.Ende = false;
+                    Pause = true;
                 }
                 else
                 {
-                    CL3DGlobals.Ende = !CL3DGlobals.Ende;
+                    Pause = !Pause && !CL3DGlobals.Ende;
+                    CL3DGlobals.Ende = false;
                 }
                 Startzustand();
             }
@@ -661,7 +664,7 @@ namespace CL3D
                 {
                     neue_Generation = false;
                 }
-                else if (!CL3DGlobals.Ende && !Eingabe && (CL3DGlobals.Aktion == 1 || CL3DGlobals.Aktion == 3) &&
+                else if (!CL3DGlobals.Ende && !Pause && !Eingabe && (CL3DGlobals.Aktion == 1 || CL3DGlobals.Aktion == 3) &&
                          Jetzt - letzteGeneration >= CL3DGlobals.Mindestzeit)
                 {
                     CLife3D.Generation_berechnen();
@@ -756,9 +759,9 @@ namespace CL3D
         /// <summary>Start/Pause zeigt den Ablauf als Häkchen; Ende kann der Ablauf selbst setzen (konstante Gestalt).</summary>
         private void Startzustand()
         {
-            if (StartPause_Item.Checked == CL3DGlobals.Ende)
+            if (StartPause_Item.Checked != (!Pause && !CL3DGlobals.Ende))
             {
-                StartPause_Item.Checked = !CL3DGlobals.Ende;
+                StartPause_Item.Checked = !Pause && !CL3DGlobals.Ende;
                 CL3DProcs.StatusBarText(2, CL3DGlobals.Aktion, CL3DGlobals.konstant, CL3DGlobals.alternierend, CL3DGlobals.ausgestorben,
                                         CL3DGlobals.Generation, CLife3D.AusgabeEbene, CL3DGlobals.ZellenAnz,
                                         CL3DGlobals.MausZellenPos, CLife3D.Gestalten_Neu);

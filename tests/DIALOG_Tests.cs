@@ -26,7 +26,7 @@ namespace CL3D.Tests
             Hauptfenster.Close();
         }
 
-        private static T Element<T>(Form Dialog, string Name) where T : Control
+        internal static T Element<T>(Form Dialog, string Name) where T : Control
         {
             return (T)Dialog.Controls.Find(Name, true)[0];
         }
@@ -35,7 +35,12 @@ namespace CL3D.Tests
         private static void Eintippen(TextBox Feld, string Text)
         {
             Feld.Text = Text;
-            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Feld, new object[] { EventArgs.Empty });
+            Fokusverlust(Feld);
+        }
+
+        internal static void Fokusverlust(Control Element)
+        {
+            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Element, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -61,7 +66,7 @@ namespace CL3D.Tests
             Assert.Equal(1, CL3DGlobals.RRIndex);
             Assert.Equal(0xE0, CL3DGlobals.RRLeben);
             Assert.Equal(0x20, CL3DGlobals.RRNeue);
-            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Regeln, new object[] { EventArgs.Empty });
+            Fokusverlust(Regeln);
             Assert.Equal(1, Regeln.SelectedIndex);
             Assert.Equal(1, CL3DGlobals.RRIndex);
 
