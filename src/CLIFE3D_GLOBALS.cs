@@ -124,7 +124,7 @@ namespace CL3D
         public bool Dezimaler_Z_d;
         public int Z_d_Dezi_Index = 26;
         public int Z_d_Einf_Index = 11;
-        public float Z_d_EditMin = 0.1f;
+        public float Z_d_EditMin { get { return ZPGrkleiner1 ? 0.1f : 1.0f; } }
         public float Z_d_EditMax = 33.0f;
         public float[] EDITANZ_EINF = new float[40];
         public float[] Z_D_EINF = new float[40];

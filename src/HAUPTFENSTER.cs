@@ -768,13 +768,13 @@ namespace CL3D
             }
         }
 
-        /// <summary>Anforderungen aus ClGrafikklangInit vor der nächsten Ausgabe umsetzen.</summary>
+        /// <summary>Anforderungen aus ClGrafikklangInit vor der nächsten Ausgabe umsetzen; jede Ausgabe zeichnet im Grafikmodus.</summary>
         private void Grafikklang_Init()
         {
+            CL3DGlobals.Zellenausgabemodus = CL3DGlobals.Grafikmodus;
             switch (CL3DGlobals.ClGrafikklangInit)
             {
                 case (int)CLGrafikklangInit.Grafik:
-                    CL3DGlobals.Zellenausgabemodus = CL3DGlobals.Grafikmodus;
                     CL3DGlobals.Ausgabezwang = true;
                     break;
                 case (int)CLGrafikklangInit.Klangfeld:

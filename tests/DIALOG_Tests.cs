@@ -86,6 +86,17 @@ namespace CL3D.Tests
             Assert.Equal(2, Element<TabControl>(Hauptfenster.Ablauf_Dialog, "tabControl1").SelectedIndex);
         }
 
+        /// <summary>Nachrichten verarbeiten (der Ablauf läuft im Timer), bis die Bedingung gilt oder 2 s um sind.</summary>
+        private static void Warten(Func<bool> Bedingung)
+        {
+            System.Diagnostics.Stopwatch Uhr = System.Diagnostics.Stopwatch.StartNew();
+            while (!Bedingung() && Uhr.ElapsedMilliseconds < 2000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
         [Fact]
         public void Darstellungsdialog_prueft_Farbanzahl_und_Abbrechen_stellt_Ebenen_wieder_her()
         {
@@ -93,6 +104,22 @@ namespace CL3D.Tests
             DARSTELLUNG_DIALOG Dialog = Hauptfenster.Darstellung_Dialog;
             int Farbanzahl = CL3DGlobals.Farbanzahl;
             int Ebenen = CL3DGlobals.Ebenen_Darstellung;
+
+            // Zellengröße unter 1 nur mit "kleiner 1"
+            TextBox Zellengroesse = Element<TextBox>(Dialog, "Zellendurchmesser_TextBox");
+            float Zellen_d = CL3DGlobals.Zellen_d;
+            Eintippen(Zellengroesse, 0.5f.ToString());
+            Assert.Equal(Zellen_d, CL3DGlobals.Zellen_d);
+            Assert.Equal(CL3DGlobals.EDITANZ_EINF[CL3DGlobals.Z_d_Einf_Index].ToString(), Zellengroesse.Text);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Element<CheckBox>(Dialog, "kleiner_eins_CheckBox"), new object[] { EventArgs.Empty });
+            Assert.True(CL3DGlobals.ZPGrkleiner1);
+            Eintippen(Zellengroesse, 0.5f.ToString());
+            Assert.Equal(0.5f, CL3DGlobals.EDITANZ_EINF[CL3DGlobals.Z_d_Einf_Index]);
+
+            // Linienform, dann Abbrechen: die nächste Ausgabe zeichnet wieder in Zellenform
+            Element<RadioButton>(Dialog, "Linienform_RadioButton").PerformClick();
+            Warten(() => CL3DGlobals.Zellenausgabemodus == (int)GlobalsStatisch.CLGR_LINIENFORM);
+            Assert.Equal((int)GlobalsStatisch.CLGR_LINIENFORM, CL3DGlobals.Zellenausgabemodus);
 
             Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "300");
             Assert.Equal(Farbanzahl, CL3DGlobals.Farbanzahl);
@@ -108,6 +135,8 @@ namespace CL3D.Tests
             Assert.Equal(Ebenen, CL3DGlobals.Ebenen_Darstellung);
             Assert.Equal(Farbanzahl, CL3DGlobals.Farbanzahl);
             Assert.Null(Hauptfenster.Darstellung_Dialog);
+            Warten(() => !CL3DGlobals.Ausgabezwang);
+            Assert.Equal((int)GlobalsStatisch.CLGR_ZELLENFORM, CL3DGlobals.Zellenausgabemodus);
         }
     }
 }
