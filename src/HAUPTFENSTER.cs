@@ -759,9 +759,10 @@ namespace CL3D
         /// <summary>Start/Pause zeigt den Ablauf als Häkchen; Ende kann der Ablauf selbst setzen (konstante Gestalt).</summary>
         private void Startzustand()
         {
-            if (StartPause_Item.Checked != (!Pause && !CL3DGlobals.Ende))
+            bool laeuft = !Pause && !CL3DGlobals.Ende;
+            if (StartPause_Item.Checked != laeuft)
             {
-                StartPause_Item.Checked = !Pause && !CL3DGlobals.Ende;
+                StartPause_Item.Checked = laeuft;
                 CL3DProcs.StatusBarText(2, CL3DGlobals.Aktion, CL3DGlobals.konstant, CL3DGlobals.alternierend, CL3DGlobals.ausgestorben,
                                         CL3DGlobals.Generation, CLife3D.AusgabeEbene, CL3DGlobals.ZellenAnz,
                                         CL3DGlobals.MausZellenPos, CLife3D.Gestalten_Neu);

@@ -86,17 +86,6 @@ namespace CL3D.Tests
             Assert.Equal(2, Element<TabControl>(Hauptfenster.Ablauf_Dialog, "tabControl1").SelectedIndex);
         }
 
-        /// <summary>Nachrichten verarbeiten (der Ablauf läuft im Timer), bis die Bedingung gilt oder 2 s um sind.</summary>
-        private static void Warten(Func<bool> Bedingung)
-        {
-            System.Diagnostics.Stopwatch Uhr = System.Diagnostics.Stopwatch.StartNew();
-            while (!Bedingung() && Uhr.ElapsedMilliseconds < 2000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(5);
-            }
-        }
-
         [Fact]
         public void Darstellungsdialog_prueft_Farbanzahl_und_Abbrechen_stellt_Ebenen_wieder_her()
         {
@@ -118,7 +107,7 @@ namespace CL3D.Tests
 
             // Linienform, dann Abbrechen: die nächste Ausgabe zeichnet wieder in Zellenform
             Element<RadioButton>(Dialog, "Linienform_RadioButton").PerformClick();
-            Warten(() => CL3DGlobals.Zellenausgabemodus == (int)GlobalsStatisch.CLGR_LINIENFORM);
+            Programmstart.Warten(() => CL3DGlobals.Zellenausgabemodus == (int)GlobalsStatisch.CLGR_LINIENFORM, 2000);
             Assert.Equal((int)GlobalsStatisch.CLGR_LINIENFORM, CL3DGlobals.Zellenausgabemodus);
 
             Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "300");
@@ -135,7 +124,7 @@ namespace CL3D.Tests
             Assert.Equal(Ebenen, CL3DGlobals.Ebenen_Darstellung);
             Assert.Equal(Farbanzahl, CL3DGlobals.Farbanzahl);
             Assert.Null(Hauptfenster.Darstellung_Dialog);
-            Warten(() => !CL3DGlobals.Ausgabezwang);
+            Programmstart.Warten(() => !CL3DGlobals.Ausgabezwang, 2000);
             Assert.Equal((int)GlobalsStatisch.CLGR_ZELLENFORM, CL3DGlobals.Zellenausgabemodus);
         }
     }

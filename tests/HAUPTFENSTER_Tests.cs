@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
@@ -54,7 +52,7 @@ namespace CL3D.Tests
                 Assert.False(Projekt[0].Checked);
                 Projekt[0].PerformClick();                  // Start/Pause startet
                 Assert.True(Projekt[0].Checked);
-                Warten(() => CL3DGlobals.Ende && CL3DGlobals.Aktion == 1, 15000);
+                Programmstart.Warten(() => CL3DGlobals.Ende && CL3DGlobals.Aktion == 1, 15000);
                 Assert.True(CL3DGlobals.Generation >= 1);
                 Assert.True(CL3DGlobals.konstant && CL3DGlobals.Ende);
                 Assert.False(Projekt[0].Checked);
@@ -90,17 +88,6 @@ namespace CL3D.Tests
             }
         }
 
-        /// <summary>Nachrichten verarbeiten, bis die Bedingung gilt oder die Zeit um ist.</summary>
-        private static void Warten(Func<bool> Bedingung, int ms)
-        {
-            Stopwatch Uhr = Stopwatch.StartNew();
-            while (!Bedingung() && Uhr.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(5);
-            }
-        }
-
         [Fact]
         public void Pause_des_Anwenders_haelt_bei_Regelwechsel_und_der_Pause_Knopf_startet_aus_der_Eingabe()
         {
@@ -116,23 +103,23 @@ namespace CL3D.Tests
                 DIALOG_Tests.Element<Button>(Dialog, "PauseButton").PerformClick();
                 Assert.False(CL3DGlobals.AktGen || CL3DGlobals.GenNull);
                 Assert.True(Projekt[0].Checked);
-                Warten(() => CL3DGlobals.Generation >= 2, 15000);
+                Programmstart.Warten(() => CL3DGlobals.Generation >= 2, 15000);
                 Assert.True(CL3DGlobals.Generation >= 2);
 
                 Projekt[0].PerformClick();                  // Pause
-                Warten(() => CL3DGlobals.Aktion == 1, 5000);
+                Programmstart.Warten(() => CL3DGlobals.Aktion == 1, 5000);
                 int Generation = CL3DGlobals.Generation;
                 ComboBox Regeln = DIALOG_Tests.Element<ComboBox>(Dialog, "Rechenregel_ComboBox");
                 DIALOG_Tests.Fokusverlust(Regeln);
                 Regeln.SelectedIndex = 2;
                 Assert.Equal(2, CL3DGlobals.RRIndex);
-                Warten(() => false, 300);
+                Programmstart.Warten(() => false, 300);
                 Assert.Equal(Generation, CL3DGlobals.Generation);
                 Assert.False(Projekt[0].Checked);
                 Assert.Equal(CLIFE3D_TEXTE.StatusBarTexte[0, 7], Fenster.Statusleiste.Panels[0].Text);
 
                 Projekt[0].PerformClick();                  // weiter unter der gewählten Regel
-                Warten(() => CL3DGlobals.Generation > Generation, 5000);
+                Programmstart.Warten(() => CL3DGlobals.Generation > Generation, 5000);
                 Assert.True(CL3DGlobals.Generation > Generation);
             }
         }

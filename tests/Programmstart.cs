@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using zenraTra;
 
@@ -17,6 +19,17 @@ namespace CL3D.Tests
             Hauptfenster.Show();
             Application.DoEvents();
             return Hauptfenster;
+        }
+
+        /// <summary>Nachrichten verarbeiten (der Ablauf läuft im Timer), bis die Bedingung gilt oder die Zeit um ist.</summary>
+        public static void Warten(Func<bool> Bedingung, int ms)
+        {
+            Stopwatch Uhr = Stopwatch.StartNew();
+            while (!Bedingung() && Uhr.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
         }
     }
 }
