@@ -209,7 +209,8 @@ namespace CL3D {
 						Klang_CheckBox.Checked = CL3DGlobals.DS_Art != 0 ;
 						nur_Muster_CheckBox.Checked = CL3DGlobals.Musterausgabe ;
 						Raumgroesse_TextBox.Text = CL3DGlobals.ClKlangtiefe.ToString() ;
-						Raumgroesse_ScrollBar.Value = CL3DGlobals.ClKlangtiefe ;
+						// Room sizes at or above Maximum, which the text box accepts, show as Maximum - 1.
+						Raumgroesse_ScrollBar.Value = Math.Min (CL3DGlobals.ClKlangtiefe, Raumgroesse_ScrollBar.Maximum - 1) ;
 						// 0..999 gives ten blocks of 100, one per table segment in Takt_Variable;
 						// the tick marks land on the segment boundaries.
 						Klangtakt_TrackBar.SetRange (0,999) ;
@@ -308,7 +309,7 @@ namespace CL3D {
 		}
 
 		private void Klangtakt_TrackBar_ValueChanged(object sender, System.EventArgs e) {
-			if (KlangInit || CL3DGlobals.ClKlangtakt == Klangtakt_TrackBar.Value) return ;
+			if (KlangInit || CL3DGlobals.ClKlangtakt == Takt_Variable (Klangtakt_TrackBar.Value)) return ;
 			try {
 				// Start and end of thread synchronisation must stay paired; the finally block ends
 				// it even if the conversion throws.
@@ -340,7 +341,7 @@ namespace CL3D {
 		/// </summary>
 		private int Takt_Sliderposition(int Taktvariable) {
 			// Values above the last table entry are clamped so the search below cannot run past
-			// index 10.
+			// index 10; the last entry itself maps to 1000 and is cut back to the slider's 999.
 			if (Taktvariable > CL3DGlobals.TAKTVAR_TABELLE[10]) Taktvariable = CL3DGlobals.TAKTVAR_TABELLE[10] ;
 			int Tabindex = 0 ;
 			// Stops at the first entry that is not below the value; the table is assumed to be
@@ -354,6 +355,7 @@ namespace CL3D {
 			// TAKTVAR_TABELLE[0] yields a negative position.
 			int Sliderpos = Tabindex * 100
 				          + (Taktvariable - CL3DGlobals.TAKTVAR_TABELLE[Tabindex]) * 100 / (CL3DGlobals.TAKTVAR_TABELLE[Tabindex + 1] - CL3DGlobals.TAKTVAR_TABELLE[Tabindex]) ;
+			if (Sliderpos > 999) Sliderpos = 999 ;
 			return Sliderpos ;
 		}
 

@@ -153,8 +153,10 @@ namespace CL3D
     protected void ABLAUF_DIALOG_FormClosing(System.Object obj, FormClosingEventArgs ea)
     {
       // The main window's reference to this dialog is cleared first, so code there no longer
-      // reaches a dialog that is closing.
+      // reaches a dialog that is closing. Closing with X also makes the next open take a fresh
+      // cancel snapshot, as OK and Abbrechen do.
       CL3DGlobals.Color3DLIFE.Ablauf_Dialog = null;
+      CL3DGlobals.Ablaufdialog_Init = false;
     }
 
     protected void ABLAUF_DIALOG_FormClosed(System.Object obj, FormClosedEventArgs ea)
@@ -440,9 +442,9 @@ namespace CL3D
           this.AufrufeGroupBox.Text = AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Aufrufe, (int)BASIS_GLOBALS.Texte.Schaltertext];
           this.DialogToolTip.SetToolTip(this.AufrufeLabel, AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Aufrufe, (int)BASIS_GLOBALS.Texte.Tooltiptext]);
           this.EbenenGroupBox.Text = AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Ebenen, (int)BASIS_GLOBALS.Texte.Schaltertext];
-          this.DialogToolTip.SetToolTip(this.EbenenLabel, AD_Texte.ProgrammDlg_Texte[helplang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Ebenen, (int)BASIS_GLOBALS.Texte.Tooltiptext]);
+          this.DialogToolTip.SetToolTip(this.EbenenLabel, AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Ebenen, (int)BASIS_GLOBALS.Texte.Tooltiptext]);
           this.SpeicherbedarfGroupBox.Text = AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Bedarf, (int)BASIS_GLOBALS.Texte.Schaltertext];
-          this.DialogToolTip.SetToolTip(this.SpeicherbedarfLabel, AD_Texte.ProgrammDlg_Texte[helplang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Bedarf ,(int)BASIS_GLOBALS.Texte.Tooltiptext]);
+          this.DialogToolTip.SetToolTip(this.SpeicherbedarfLabel, AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Bedarf ,(int)BASIS_GLOBALS.Texte.Tooltiptext]);
           this.CLifeTheaterGroupBox.Visible = false;
             this.InfoButton.Text = AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Info, (int)BASIS_GLOBALS.Texte.Schaltertext];
             this.DialogToolTip.SetToolTip(this.InfoButton, AD_Texte.ProgrammDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.ProgrammDlg.Info, (int)BASIS_GLOBALS.Texte.Tooltiptext]);
@@ -606,6 +608,8 @@ namespace CL3D
     		if (CL3DGlobals.RRIndex != this.Rechenregel_ComboBox.SelectedIndex)
 	    	{
           BGlobals.BPrj.ThreadSynchroStart();
+          try
+          {
           rrliste = Rechenregel_ComboBox.SelectedItem.ToString();
           // RREingUmw parses the rule text into RRLeben and RRNeue. A false result means the text
           // was rejected, and the selection then returns to the previous rule.
@@ -621,7 +625,11 @@ namespace CL3D
 	        { // Auswahl verwerfen
 	          this.Rechenregel_ComboBox.SelectedIndex = CL3DGlobals.RRIndex;
           }
+          }
+          finally
+          {
           BGlobals.BPrj.ThreadSynchroEnde();
+          }
         }
     	}
     }
@@ -634,6 +642,8 @@ namespace CL3D
       // A typed rule replaces the currently selected list entry, both in the combo box and in
       // RRAdr. The list length therefore never changes.
       BGlobals.BPrj.ThreadSynchroStart();
+      try
+      {
       rrliste = Rechenregel_ComboBox.Text;
       if (this.CL3DGlobals.Color3DLIFE.CL3DProcs.RREingUmw(ref CL3DGlobals.RRLeben, ref CL3DGlobals.RRNeue, rrliste))
       {
@@ -655,7 +665,11 @@ namespace CL3D
         SystemSounds.Hand.Play();
         this.Rechenregel_ComboBox.Text = this.Rechenregel_ComboBox.Items[CL3DGlobals.RRIndex].ToString();
       }
+      }
+      finally
+      {
       BGlobals.BPrj.ThreadSynchroEnde();
+      }
     }
 
     /// <summary>(Generationen) Rechenregel in eigener Datei speichern</summary>

@@ -1776,7 +1776,7 @@ namespace CL3D
 
                             for (Zaehler = 0; Zaehler < Feldanzahl; Zaehler++)
                             {
-            zz = CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex + Spaltenversatz + Zeilenversatz * MatrixSpalten];
+            zz = CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex + Grenze + Zeilenversatz * MatrixSpalten];
 
                                 if ((zz & 0x80) != 0)   //  das Matrixfeld ist besetzt
                                 {

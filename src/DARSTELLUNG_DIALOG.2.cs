@@ -390,11 +390,11 @@ namespace CL3D
                 txtbox.Text.Trim();
                 im = Convert.ToInt32(txtbox.Text);
 
-                // View 1 accepts steps from -17 to 17. Other views accept values up to 255.
+                // View 1 accepts steps from -17 to 17. Other views accept values from 0 to 255.
                 // Conversion errors and these limits both end in the catch block, which plays a
                 // sound and restores the colour.
                 if ((CL3DGlobals.Farbfeldanzeige == 1 && Math.Abs(im) > 17) ||
-                    (CL3DGlobals.Farbfeldanzeige != 1 && im > 255))
+                    (CL3DGlobals.Farbfeldanzeige != 1 && (im < 0 || im > 255)))
                     throw new Exception();  //wenn Format nicht stimmt
 
                 if (CL3DGlobals.ZellenPal != CL3DGlobals.ZPalAnwender)

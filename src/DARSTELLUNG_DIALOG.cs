@@ -130,12 +130,14 @@ namespace CL3D
 	    hea.Handled = true;
 	}
 	/// <summary>
-	/// Clears the owner's reference so that a new dialog is created next time.
+	/// Clears the owner's reference so that a new dialog is created next time, and the init flag
+	/// so that, as after OK or Abbrechen, the next open takes a new snapshot.
 	/// </summary>
 	protected	void DARSTELLUNG_DIALOG_FormClosing(object obj, FormClosingEventArgs ea)
 	{
 	    //Bedient das Ereignis FormClosing.
 	    CL3DGlobals.Color3DLIFE.Darstellung_Dialog	= null;
+	    CL3DGlobals.Darstellungdialog_Init = false;
 	}
 
 	protected	void DARSTELLUNG_DIALOG_FormClosed(object obj, FormClosedEventArgs ea)

@@ -199,6 +199,15 @@ namespace CL3D.Tests
                     Assert.Equal(Hell.ToArgb(), Bild.GetPixel(10, 12).ToArgb());
                     Assert.Equal(Dunkel.ToArgb(), Bild.GetPixel(14, 12).ToArgb());
                 }
+
+                // Unter 0.5 (drei Zellen je Bildpunkt) läuft jeder Ring erst abwärts, dann nach links
+                G.Zellen_d = G.Z_D_EINF[5];
+                G.ZPGr = G.ZPGR_EINF[5];
+                Assert.True(Ausgeben(G, CL));
+                CL.MatrixX[5, 22 * CL.MatrixSpalten + 20] = (100 << 8) | 0x80;
+                Color Farbmittel;
+                int Nachbarn;
+                Assert.Equal((short)((100 << 8) | 0x80), CL.Fiktives_Matrixfeld(5, 20 * CL.MatrixSpalten + 20, 0, 0, out Farbmittel, out Nachbarn, 10, CL.MatrixSpalten));
             }
         }
 

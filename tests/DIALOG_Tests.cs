@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -84,6 +85,27 @@ namespace CL3D.Tests
             BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[6].PerformClick();
             Application.DoEvents();
             Assert.Equal(2, Element<TabControl>(Hauptfenster.Ablauf_Dialog, "tabControl1").SelectedIndex);
+
+            // Raumgröße über dem Bereich der Bildlaufleiste; Schließen mit X, dann nimmt das
+            // nächste Öffnen einen neuen Stand für Abbrechen
+            Dialog = Hauptfenster.Ablauf_Dialog;
+            Eintippen(Mindestzeit = Element<TextBox>(Dialog, "Mindestzeit_TextBox"), "300");
+            Eintippen(Element<TextBox>(Dialog, "Raumgroesse_TextBox"), "50");
+            Eintippen(Element<TextBox>(Dialog, "Raumgroesse_TextBox"), "50");
+            Assert.Equal(50, CL3DGlobals.ClKlangtiefe);
+            Dialog.Close();
+            Application.DoEvents();
+            using (Programmstart.Modale_Fenster_schliessen())
+            {
+                BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[6].PerformClick();
+                Dialog = Hauptfenster.Ablauf_Dialog;
+                Assert.Equal(10, Element<HScrollBar>(Dialog, "Raumgroesse_ScrollBar").Value);
+                Eintippen(Element<TextBox>(Dialog, "Mindestzeit_TextBox"), "400");
+                Element<Button>(Dialog, "Abbrechen").PerformClick();
+                Application.DoEvents();
+            }
+            Assert.Equal(300, CL3DGlobals.Mindestzeit);
+            Assert.Equal(50, CL3DGlobals.ClKlangtiefe);
         }
 
         [Fact]
@@ -126,6 +148,28 @@ namespace CL3D.Tests
             Assert.Null(Hauptfenster.Darstellung_Dialog);
             Programmstart.Warten(() => !CL3DGlobals.Ausgabezwang, 2000);
             Assert.Equal((int)GlobalsStatisch.CLGR_ZELLENFORM, CL3DGlobals.Zellenausgabemodus);
+
+            // Hintergrund: Farbendialog abgebrochen, dann ein Rotwert unter 0 im Textfeld
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[7].PerformClick();
+            Dialog = Hauptfenster.Darstellung_Dialog;
+            Element<TabControl>(Dialog, "tabControl1").SelectedIndex = 2;
+            Color Hintergrund = CL3DGlobals.ZellenPal[0];
+            using (Programmstart.Modale_Fenster_schliessen())
+            {
+                Element<Button>(Dialog, "Hintergrund_Button").PerformClick();
+            }
+            Eintippen(Element<TextBox>(Dialog, "rot_TextBox"), "-99");
+            Assert.Equal(Hintergrund.ToArgb(), CL3DGlobals.ZellenPal[0].ToArgb());
+
+            // Schließen mit X, dann nimmt das nächste Öffnen einen neuen Stand für Abbrechen
+            Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "200");
+            Dialog.Close();
+            Application.DoEvents();
+            BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[7].PerformClick();
+            Eintippen(Element<TextBox>(Hauptfenster.Darstellung_Dialog, "Farbanzahl_TextBox"), "150");
+            Element<Button>(Hauptfenster.Darstellung_Dialog, "Abbrechen").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(200, CL3DGlobals.Farbanzahl);
         }
     }
 }

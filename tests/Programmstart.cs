@@ -21,6 +21,25 @@ namespace CL3D.Tests
             return Hauptfenster;
         }
 
+        /// <summary>Ein Timer schließt jedes modale Fenster (Meldung, Farbendialog), wie es der Anwender mit Abbrechen täte, damit es den Test nicht anhält.</summary>
+        public static Timer Modale_Fenster_schliessen()
+        {
+            Timer Waechter = new Timer { Interval = 100 };
+            Waechter.Tick += (s, e) =>
+            {
+                foreach (Form Fenster in Application.OpenForms)
+                {
+                    if (Fenster.Modal)
+                    {
+                        Fenster.Close();
+                        return;
+                    }
+                }
+            };
+            Waechter.Start();
+            return Waechter;
+        }
+
         /// <summary>Nachrichten verarbeiten (der Ablauf läuft im Timer), bis die Bedingung gilt oder die Zeit um ist.</summary>
         public static void Warten(Func<bool> Bedingung, int ms)
         {
