@@ -90,6 +90,9 @@ namespace CL3D.Tests
                 Eingeben(D, "gruen_TextBox", "40");
                 Assert.Equal(40, G.ZPalAnwender[35].G);
                 Assert.Equal(40 + 3 * G.Farbschrw_gruen, G.ZPalAnwender[38].G);
+                Color Grundfarbe = G.ZPalAnwender[35];
+                Eingeben(D, "gruen_TextBox", "-99");                      // unter 0: abgewiesen
+                Assert.Equal(Grundfarbe.ToArgb(), G.ZPalAnwender[35].ToArgb());
 
                 // Palettenwerte liest die Schrittweiten und eine_Grundfarbe aus der gewählten Palette
                 ListBox Liste = (ListBox)Feld(D, "Paletten_ListBox");

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -149,19 +148,9 @@ namespace CL3D.Tests
             Programmstart.Warten(() => !CL3DGlobals.Ausgabezwang, 2000);
             Assert.Equal((int)GlobalsStatisch.CLGR_ZELLENFORM, CL3DGlobals.Zellenausgabemodus);
 
-            // Hintergrund: Farbendialog abgebrochen, dann ein Rotwert unter 0 im Textfeld
+            // Schließen mit X, dann nimmt das nächste Öffnen einen neuen Stand für Abbrechen
             BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[7].PerformClick();
             Dialog = Hauptfenster.Darstellung_Dialog;
-            Element<TabControl>(Dialog, "tabControl1").SelectedIndex = 2;
-            Color Hintergrund = CL3DGlobals.ZellenPal[0];
-            using (Programmstart.Modale_Fenster_schliessen())
-            {
-                Element<Button>(Dialog, "Hintergrund_Button").PerformClick();
-            }
-            Eintippen(Element<TextBox>(Dialog, "rot_TextBox"), "-99");
-            Assert.Equal(Hintergrund.ToArgb(), CL3DGlobals.ZellenPal[0].ToArgb());
-
-            // Schließen mit X, dann nimmt das nächste Öffnen einen neuen Stand für Abbrechen
             Eintippen(Element<TextBox>(Dialog, "Farbanzahl_TextBox"), "200");
             Dialog.Close();
             Application.DoEvents();
