@@ -1900,19 +1900,19 @@ namespace CL3D
 
                 if ((FarbIndex & 0x80) != 0)
                 {
-                int Hollermassage;
+                int Farbindexmittel;
                 int Masse;
 
-                Hollermassage = (FarbIndex >> 8) & 0xFF;                                    //    die virtuelle Matrix
+                Farbindexmittel = (FarbIndex >> 8) & 0xFF;                                  //    die virtuelle Matrix
                 Masse         = (Ebenen_Zellenindizes[Aktindex] >> 8) & 0xFF;               //    der Raum
 
                 // Stored and new weights are averaged. Example: 100 stored and 60 new give 80,
                 // stored back as (80 << 8) | 0x80. A new layer therefore moves the value halfway
                 // rather than replacing it.
-                Hollermassage = (Hollermassage + Masse)/2;
-                Hollermassage = Hollermassage << 8; 
+                Farbindexmittel = (Farbindexmittel + Masse)/2;
+                Farbindexmittel = Farbindexmittel << 8; 
 
-                    FarbIndex  = (short)Hollermassage;
+                    FarbIndex  = (short)Farbindexmittel;
                     FarbIndex |= 0x80;
                     Ebenen_Zellenindizes[Aktindex] = FarbIndex;
 
