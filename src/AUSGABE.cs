@@ -1031,8 +1031,8 @@ namespace CL3D
             short Zusatz = 0;
             int Spalte;
 
-            int MinZeile = -1;
-            int MaxZeile = -1;
+            int ErsteSpalte = -1;
+            int LetzteSpalte = -1;
             bool schnitt = CL3DGlobals.nur_Konturen;
             
                                                                         //    Matrixübertrag (Ebenenparameter am unteren Matrixrand
@@ -1115,11 +1115,11 @@ namespace CL3D
                             // compares Spalte with them.
                             if ((MatrixZellenInhalt & 0x80) != 0)
                             {
-                                if (MinZeile < 0)
+                                if (ErsteSpalte < 0)
                                 {
-                                MinZeile = Spalte;
+                                ErsteSpalte = Spalte;
                                 }
-                                MaxZeile = Spalte;
+                                LetzteSpalte = Spalte;
                             }
 
                             if (ZPGr_Ausgabe < 0)
@@ -1148,8 +1148,8 @@ namespace CL3D
                         (schnitt == false || 
                             (schnitt && (EbenenIndex == CLife3D_AUSGABE.LbE  ||         //    die Ebenenränder und deren Übergang
                                          EbenenIndex == CLife3D_AUSGABE.EbE  ||         //    werden ausgegeben
-                                         Spalte == MaxZeile ||
-                                         Spalte == MinZeile ||
+                                         Spalte == LetzteSpalte ||
+                                         Spalte == ErsteSpalte ||
                                          ZeilenAnz   == LbZ_Ausgabe ||
                                          ZeilenAnz   == EbZ_Ausgabe      ) )))
                         {
@@ -1263,8 +1263,8 @@ namespace CL3D
             
             int Spaltenversatz = 0;
 
-            int MinZeile = -1;
-            int MaxZeile = -1;
+            int ErsteSpalte = -1;
+            int LetzteSpalte = -1;
             bool schnitt = CL3DGlobals.nur_Konturen;
             int Restspalten;
             int Feldanzahl;
@@ -1385,11 +1385,11 @@ namespace CL3D
                         Zelleninhalt = CLife3D_AUSGABE.MatrixX[EbenenIndex, zz2];
                         if ((Zelleninhalt & 0x80) != 0)
                         {
-                            if (MinZeile < 0)
+                            if (ErsteSpalte < 0)
                             {
-                            MinZeile = zaehler_0;
+                            ErsteSpalte = zaehler_0;
                             }
-                            MaxZeile = zaehler_0;
+                            LetzteSpalte = zaehler_0;
                         }
 
                         if (ZPGr_Ausgabe < 0)
@@ -1413,8 +1413,8 @@ namespace CL3D
                         (schnitt == false ||                            //    oder die Ebenenränder und deren Übergang
                             (schnitt && (EbenenIndex == CLife3D_AUSGABE.LbE  ||         //    werden ausgegeben
                                          EbenenIndex == CLife3D_AUSGABE.EbE  ||  
-                                         Feld        == MaxZeile             ||
-                                         Feld        == MinZeile             ||
+                                         Feld        == LetzteSpalte         ||
+                                         Feld        == ErsteSpalte          ||
                                          ZeilenAnz   == LbZ_Ausgabe          ||
                                          ZeilenAnz   == EbZ_Ausgabe      ) )))
                         {
