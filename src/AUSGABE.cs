@@ -1333,8 +1333,8 @@ namespace CL3D
             schnitt = false;
             }
 
-            int zz1;
-            int zz2;
+            int Zeilenindex;
+            int Feldindex;
             int zaehler_w;
             int zaehler_0;
             int Feld;
@@ -1344,12 +1344,12 @@ namespace CL3D
                 // EbZ_Ausgabe and LbZ_Ausgabe record the remaining-row counter at the first and
                 // last occupied row. ZeilenAnz is later compared with them to recognise those
                 // rows. This runs only once per layer, while Ebenen_Init is set.
-                zz1 = ZproZIndex;
+                Zeilenindex = ZproZIndex;
                 EbZ_Ausgabe = LbZ_Ausgabe = 0;
 
                 for (zaehler_w = ZeilenAnz; zaehler_w > 0; )
                 {
-                    if (CLife3D_AUSGABE.ZproZ[EbenenIndex, zz1] != 0)
+                    if (CLife3D_AUSGABE.ZproZ[EbenenIndex, Zeilenindex] != 0)
                     {
                         if (EbZ_Ausgabe == 0)
                         {
@@ -1361,12 +1361,12 @@ namespace CL3D
                     if (ZPGr_Ausgabe < 0)
                     {
                         zaehler_w += ZPGr_Ausgabe;
-                        zz1 -= ZPGr_Ausgabe;
+                        Zeilenindex -= ZPGr_Ausgabe;
                     }
                     else
                     {
                         zaehler_w--;
-                        zz1++;
+                        Zeilenindex++;
                     }
 
                 }                                       //    nur die Ebenenränder und Übergänge ausgeben
@@ -1378,11 +1378,11 @@ namespace CL3D
                 EbenenIndex != CLife3D_AUSGABE.LbE && 
                 EbenenIndex != CLife3D_AUSGABE.EbE)
                 {
-                    zz2 = MatrixXIndex;
+                    Feldindex = MatrixXIndex;
                     
                     for (zaehler_0 = 0; zaehler_0 < Feldanzahl; zaehler_0++)
                     {
-                        Zelleninhalt = CLife3D_AUSGABE.MatrixX[EbenenIndex, zz2];
+                        Zelleninhalt = CLife3D_AUSGABE.MatrixX[EbenenIndex, Feldindex];
                         if ((Zelleninhalt & 0x80) != 0)
                         {
                             if (ErsteSpalte < 0)
@@ -1394,11 +1394,11 @@ namespace CL3D
 
                         if (ZPGr_Ausgabe < 0)
                         {
-                            zz2 -= ZPGr_Ausgabe;
+                            Feldindex -= ZPGr_Ausgabe;
                         }
                         else
                         {
-                            zz2++;
+                            Feldindex++;
                         }
                     }
                 }
