@@ -257,7 +257,7 @@ namespace CL3D
                         {
                         // Mode 204 draws a divider in palette colour 3 at ClHalbe2 - 1. The x
                         // value is made relative to the layer bitmap when drawing into it.
-                        if (CL3DGlobals.Grafikmodus == 204)
+                        if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L)
                         {
                         System.Drawing.Pen Pen = new System.Drawing.Pen(CL3DGlobals.ZellenPal[
                                                                        (int)3]);
@@ -741,7 +741,7 @@ namespace CL3D
                         Display.Height = (int)(ZeilenAnz * Z_d_Ausgabe + 1);
                         }
 
-                        if (CL3DGlobals.Grafikmodus == 204)
+                        if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L)
                         {
                         // Graphic mode 204 reserves ClHalbe2 extra pixels on the left.
                         // Ebenenausgabe draws a divider line there.
@@ -893,7 +893,7 @@ namespace CL3D
                         System.Drawing.Size movBorder = new System.Drawing.Size(ImageSize.Width  - 3 ,
                                                                                  ImageSize.Height - 3);
 
-                        if (CL3DGlobals.Grafikmodus == 204)
+                        if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L)
                         {
                         movBorder.Width -= CL3DGlobals.ClHalbe2;
                         }
@@ -1159,8 +1159,8 @@ namespace CL3D
                                                                                             //    die linke und die rechte Zweigzelle
                             if (Z_d_Ausgabe > 2)                                            //    Licht-Schatten-Übergänge
                             {
-                                if (CL3DGlobals.Grafikmodus == 204 || 
-                                    CL3DGlobals.Grafikmodus == 203)
+                                if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L || 
+                                    CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_LINIENFORM)
                                 {
                                     Nachbarn = 0;
 
@@ -1570,8 +1570,8 @@ namespace CL3D
 
                 if (Z_d_Ausgabe > 2)
                 {
-                if (CL3DGlobals.Grafikmodus == 204 || 
-                    CL3DGlobals.Grafikmodus == 203)
+                if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L || 
+                    CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_LINIENFORM)
                 {
                     // The four probes read right-top, right, right-bottom and the next cell, as in
                     // ZeilenAusg_Einfach. Bits 0x01 to 0x08 of Nachbarn tell Zellenausgabe which
