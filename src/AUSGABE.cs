@@ -883,7 +883,7 @@ namespace CL3D
                                 // This finds the first table zoom not below the reduced one. If
                                 // none is found, Index stays 66, so ZPGR_DEZI must hold at least
                                 // 67 entries.
-                                for (Index = 0; Index < 66 &&
+                                for (Index = 0; Index < (int)GlobalsStatisch.NUM_DEZIMALE &&
                                              CL3DGlobals.EDITANZ_DEZI[Index] < Z_d_Ausgabe; Index++);
 
                                 ZPGr_Ausgabe = CL3DGlobals.ZPGR_DEZI[Index];       //    Zoomfaktor glatt abstimmen
