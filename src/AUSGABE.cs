@@ -77,7 +77,7 @@ namespace CL3D
 
                 if (CL3DGlobals.Ausgabezwang  ||                                //    Ausgabezwang oder
                     CL3DGlobals.neuer_Umgebungslichtwert        ||              //    neuer Umgebungslichtwert
-                   (CLife3D_AUSGABE.Gen_0_Eing & (int)1   ) != 0)               //    die erste Ausgabe muss wahr sein 
+                   (CLife3D_AUSGABE.Gen_0_Eing & 1   ) != 0)                    //    die erste Ausgabe muss wahr sein 
                 {
                     CL3DGlobals.Ausgabezwang                    = false;
                     CL3DGlobals.neuer_Umgebungslichtwert        = false;
@@ -102,7 +102,7 @@ namespace CL3D
                     if (Ausg_Aktion == 0)                               //    die erste Ausgabe
                     {
                         Ausg_Aktion = 1;
-                        Palettenfarben = new bool[(int)256];
+                        Palettenfarben = new bool[256];
                         CLife3D_AUSGABE.CL3DProcs.StatusBarText_Init(false);
 
                         InitEbenenausgabe(true);                        //    Ausgabeinit
@@ -129,7 +129,7 @@ namespace CL3D
 
                         // Bit 16 of Gr_Init asks the scroll bars to start a new shape. It is
                         // cleared right after use.
-                        Neugestaltung = (CL3DGlobals.Gr_Init & (int)16) != 0;      //  Entscheidung falls neue Gestalten startet
+                        Neugestaltung = (CL3DGlobals.Gr_Init & 16) != 0;           //  Entscheidung falls neue Gestalten startet
                         CL3DGlobals.Color3DLIFE.CL3DProcs.Rollbalkenverw( Zeilenbereich,  Spaltenbereich, CL3DGlobals.MatrAusgNp, Neugestaltung);
 
                                                                         //    end-Gestaltung; Anfangszelle = letzten Endzelle
@@ -144,7 +144,7 @@ namespace CL3D
                         else                                            //    Ausg_Aktion == 2 Initalisierungsphase
                         {
                             if (!CLife3D_AUSGABE.Rollbalken_Grafik  &&              //    die Ebenenanzahl ist um diese abzurufen
-                                EbenenAnz >  (int)0   )
+                                EbenenAnz >  0   )
                             {
                                if (CL3DGlobals.Ebenen_Schrittweite == 0)
                                {
@@ -260,7 +260,7 @@ namespace CL3D
                         if (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L)
                         {
                         System.Drawing.Pen Pen = new System.Drawing.Pen(CL3DGlobals.ZellenPal[
-                                                                       (int)3]);
+                                                                       3]);
                             if (GDIAusgabe == BGlobals.GDIPlus)
                             {
                             GDIAusgabe.DrawLine(Pen,
@@ -288,7 +288,7 @@ namespace CL3D
                                 if (CL3DGlobals.Ebenen_Darstellung == 2 ||
                                     CL3DGlobals.Ebenen_Darstellung >= 4)
                                 {
-                                ImageAtt.SetColorKey(CL3DGlobals.ZellenPal[(int)0], CL3DGlobals.ZellenPal[(int)0]);
+                                ImageAtt.SetColorKey(CL3DGlobals.ZellenPal[0], CL3DGlobals.ZellenPal[0]);
                                 }
                                 }      
 
@@ -571,7 +571,7 @@ namespace CL3D
     {
             // Diffuse blending scales with depth relative to the smaller visible side. Example: 20
             // layers over min(40, 60) give 0.5.
-            float Faktor = (float)EbenenAnz / (float)Math.Min(ZeilenAnz, SpaltenAnz);
+            float Faktor = (float)EbenenAnz / Math.Min(ZeilenAnz, SpaltenAnz);
             diffuser_Ebenendivisor(Faktor);
     }
 
@@ -1155,7 +1155,7 @@ namespace CL3D
                         {
                             // This marks the cell as output in this pass. Bit 0x01 is cleared
                             // again in the else branch when the cell is not drawn.
-                            CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex] |= (short)0x01;      //    zeitweilige Ausgabemarkierung
+                            CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex] |= 0x01;             //    zeitweilige Ausgabemarkierung
                                                                                             //    die linke und die rechte Zweigzelle
                             if (Z_d_Ausgabe > 2)                                            //    Licht-Schatten-Übergänge
                             {
@@ -1420,7 +1420,7 @@ namespace CL3D
                         {
                             // Bit 0x01 marks the cell as output in this pass. The else branch
                             // clears it for cells that are not drawn.
-                            CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex] |= (short)0x01;      //    zeitweilige Ausgabemarkierung
+                            CLife3D_AUSGABE.MatrixX[EbenenIndex, MatrixXIndex] |= 0x01;             //    zeitweilige Ausgabemarkierung
                                             
                             if (Farbmischung == 1)      //    Farbdurchschnittswert als Farbe                      
                             {
