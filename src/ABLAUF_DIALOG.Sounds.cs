@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-// Zusätzlich müssen die Dll's aus dem Manual Directx SDK
+// Zusätzlich müssen die Dll's aus dem Managed DirectX SDK
 // Benutzt werden
 using Microsoft.DirectX;
 
