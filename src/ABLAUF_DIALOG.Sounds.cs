@@ -27,12 +27,10 @@ namespace CL3D
 
             // Linear interpolation between two neighbouring table entries, e.g. Sliderpos -25
             // gives Posmerk 2 and remainder -5, so half the step from entry 2 to entry 3 is added.
-            int Lautstaerke = (CL3DGlobals.LAUTSTAERKE_TABELLE[Posmerk] +
+            return (CL3DGlobals.LAUTSTAERKE_TABELLE[Posmerk] +
                                (Sliderpos % -10) *
                                (CL3DGlobals.LAUTSTAERKE_TABELLE[Posmerk + 1] -
                                 CL3DGlobals.LAUTSTAERKE_TABELLE[Posmerk]) / -10);
-
-            return Lautstaerke;
         }
         /// <summary>
         /// Umrechung der Lautstäke in die Balkenposition
@@ -64,10 +62,8 @@ namespace CL3D
 
             // Integer arithmetic: each table step is worth -10 slider units, plus the fraction of
             // the step, so the result is negative and truncated toward zero.
-            int Sliderposition_15 = i * -100 / 10 + (Lautstaerke - CL3DGlobals.LAUTSTAERKE_TABELLE[i]) * -100 / 10 /
+            return i * -100 / 10 + (Lautstaerke - CL3DGlobals.LAUTSTAERKE_TABELLE[i]) * -100 / 10 /
                                 (CL3DGlobals.LAUTSTAERKE_TABELLE[i + 1] - CL3DGlobals.LAUTSTAERKE_TABELLE[i]);
-
-            return Sliderposition_15;            
         }                                                     
         /// <summary>
         /// Klangthema ändern

@@ -330,9 +330,8 @@ namespace CL3D {
 		/// </summary>
 		private int Takt_Variable(int Sliderpos) {
 			int Tabindex = Sliderpos / 100 ;
-			int Taktvar = CL3DGlobals.TAKTVAR_TABELLE[Tabindex]
+			return CL3DGlobals.TAKTVAR_TABELLE[Tabindex]
 				            + Sliderpos % 100 * (CL3DGlobals.TAKTVAR_TABELLE[Tabindex + 1] - CL3DGlobals.TAKTVAR_TABELLE[Tabindex]) / 100 ;
-			return Taktvar ;
 		}
 
 		/// <summary>
