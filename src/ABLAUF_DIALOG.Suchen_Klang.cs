@@ -373,7 +373,7 @@ namespace CL3D {
 			} else if (von_innen_RadioButton.Checked) {
 				CL3DGlobals.ClKlangmodus = 6 ;
 			}
-			CL3DGlobals.ClGrafikklangInit = 6 ;
+			CL3DGlobals.ClGrafikklangInit = (int)CLGrafikklangInit.Klangreihenfolge ;
 			BGlobals.BPrj.ThreadSynchroEnde() ;
 		}
 
@@ -408,7 +408,7 @@ namespace CL3D {
 				} else {
 					Raumgroesse_ScrollBar.Value = Raumgroesse_ScrollBar.Maximum - 1 ;
 				}
-				CL3DGlobals.ClGrafikklangInit = 3 ;
+				CL3DGlobals.ClGrafikklangInit = (int)CLGrafikklangInit.Klangfeld ;
 			} catch {
 				SystemSounds.Hand.Play() ;
 				CL3DGlobals.ClKlangtiefe = Tiefe ;
@@ -434,7 +434,7 @@ namespace CL3D {
 				// Writes the wrapped value back to the ScrollBar; the equality check at the top
 				// stops the resulting event from repeating the work.
 				Raumgroesse_ScrollBar.Value = CL3DGlobals.ClKlangtiefe ;
-				CL3DGlobals.ClGrafikklangInit = 3 ;
+				CL3DGlobals.ClGrafikklangInit = (int)CLGrafikklangInit.Klangfeld ;
 			} finally {
 				BGlobals.BPrj.ThreadSynchroEnde() ;
 			}

@@ -238,7 +238,7 @@ namespace CL3D
           CL3DGlobals.ClLeerfeldpos = CL3DGlobals.AbbrClLeerfeldpos;
           CL3DGlobals.ClKlangtiefe = CL3DGlobals.AbbrClKlangtiefe;
           CL3DGlobals.ClSounds = CL3DGlobals.AbbrClSounds;
-          CL3DGlobals.ClGrafikklangInit = 3;
+          CL3DGlobals.ClGrafikklangInit = (int)CLGrafikklangInit.Klangfeld;
           CL3DGlobals.Ablaufdialog_Init = false;
           this.Close();
         }
