@@ -254,7 +254,7 @@ namespace CL3D
                         // in step.
                         if (CL3DGlobals.ausRRListe)
                         {
-                            Schrittweiten_GroupBox.Text = AD_Texte.GenerationenDlg_Texte[userlang, 0, 0];
+                            Schrittweiten_GroupBox.Text = AD_Texte.GenerationenDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.GenerationenDlg.Rechenregel, (int)ABLAUF_DIALOG_TEXTE.GenerationenDlgButtonTexte.Schaltertext];
                             DialogHilfe.SetHelpString(Schrittweiten_GroupBox, AD_Texte.GestaltenDlg_Texte[helplang, 12, 2]);
                             DialogHilfe.SetShowHelp(Schrittweiten_GroupBox, false);
                             Gest_Leben_GroupBox.Text = AD_Texte.GestaltenDlg_Texte[userlang, 12, 0];
@@ -361,7 +361,7 @@ namespace CL3D
                         // same table rows, or the labels change when this box is clicked.
                         if (CL3DGlobals.ausRRListe)
                         {
-                            Schrittweiten_GroupBox.Text = AD_Texte.GenerationenDlg_Texte[userlang, 0, 0];
+                            Schrittweiten_GroupBox.Text = AD_Texte.GenerationenDlg_Texte[userlang, (int)ABLAUF_DIALOG_TEXTE.GenerationenDlg.Rechenregel, (int)ABLAUF_DIALOG_TEXTE.GenerationenDlgButtonTexte.Schaltertext];
                             DialogHilfe.SetHelpString(Schrittweiten_GroupBox, AD_Texte.GestaltenDlg_Texte[helplang, 12, 2]);
                             DialogHilfe.SetShowHelp(Schrittweiten_GroupBox, false);
                             Gest_Leben_GroupBox.Text = AD_Texte.GestaltenDlg_Texte[userlang, 12, 0];
