@@ -408,16 +408,16 @@ namespace CL3D
 
         private void Gest_Speichern_Button_Click(object sender, EventArgs e)
         {
-            bool ok = true;
+            bool fehler = true;
             // Save and load call the same method; the first argument false selects saving here and
             // true selects loading in Gest_Laden_Button_Click.
-            CL3DGlobals.Color3DLIFE.CL3DProcs.Gen_Datei(false, ref ok);
+            CL3DGlobals.Color3DLIFE.CL3DProcs.Gen_Datei(false, ref fehler);
         }
 
         private void Gest_Laden_Button_Click(object sender, EventArgs e)
         {
-            bool ok = true;
-            CL3DGlobals.Color3DLIFE.CL3DProcs.Gen_Datei(true, ref ok);
+            bool fehler = true;
+            CL3DGlobals.Color3DLIFE.CL3DProcs.Gen_Datei(true, ref fehler);
         }
 
         private void Gest_Leben_TextBox_LostFocus(object sender, EventArgs e) // Ereignismethode
