@@ -163,17 +163,17 @@ namespace CL3D
 
         private void Klang_Speichern_Button_Click(object sender, EventArgs e)
         {
-            Boolean TimerGes = true;
-            // false selects saving; TimerGes is passed by reference and may be changed by the
+            Boolean fehler = true;
+            // false selects saving; fehler is passed by reference and may be changed by the
             // call, but its value is not used here.
-            CL3DGlobals.Color3DLIFE.CL3DProcs.Klangdatei(false, ref TimerGes);
+            CL3DGlobals.Color3DLIFE.CL3DProcs.Klangdatei(false, ref fehler);
         }
 
         private void Klang_Laden_Button_Click(object sender, EventArgs e)
         {
-            Boolean TimerGes = true;
+            Boolean fehler = true;
             // true selects loading of the sound file.
-            CL3DGlobals.Color3DLIFE.CL3DProcs.Klangdatei(true, ref TimerGes);
+            CL3DGlobals.Color3DLIFE.CL3DProcs.Klangdatei(true, ref fehler);
         }
     }
 }
