@@ -81,8 +81,8 @@ namespace CL3D
 
                 #region Radiobutton
 
-                RadioButton Radiobutton_ThreadSafe = (RadioButton)sender;
-                if (Radiobutton_ThreadSafe != null)
+                RadioButton SenderRadioButton = (RadioButton)sender;
+                if (SenderRadioButton != null)
                 {
                     // The previous theme is kept so it can be restored if the sound side does not
                     // take over the new one.
