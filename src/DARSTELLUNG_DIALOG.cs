@@ -26,8 +26,8 @@ namespace CL3D
 
 	    // The language settings count from 1, while the text tables count from 0. Help languages
 	    // above 6 fall back to the user language, because the text tables are indexed by it.
-	    userlang	= (int)BGlobals.User_Language - 1;
-	    helplang	= (int)BGlobals.Help_Language - 1;
+	    userlang	= BGlobals.User_Language - 1;
+	    helplang	= BGlobals.Help_Language - 1;
 	    if(helplang > 5)
 		helplang	= userlang;
  
