@@ -140,7 +140,7 @@ namespace CL3D
                         // stays as shown.
                         if (CL3DGlobals.ZellenPal != CL3DGlobals.ZPalAnwender)
                         {
-                            for (i = 0; i < 259; i++)
+                            for (i = 0; i < (int)GlobalsStatisch.AnzZPal; i++)
                                 CL3DGlobals.ZPalAnwender[i] = CL3DGlobals.ZellenPal[i];
                         }
                         ii = dlg.CustomColors[0];
@@ -209,7 +209,7 @@ namespace CL3D
                         if (CL3DGlobals.ZellenPal != CL3DGlobals.ZPalAnwender)
                         {
                             i = 0;
-                            while (i < 259)
+                            while (i < (int)GlobalsStatisch.AnzZPal)
                             {
                                 CL3DGlobals.ZPalAnwender[i] = CL3DGlobals.ZellenPal[i];
                                 i++;
@@ -400,7 +400,7 @@ namespace CL3D
                 if (CL3DGlobals.ZellenPal != CL3DGlobals.ZPalAnwender)
                 {
                     i = 0;
-                    while (i < 259)
+                    while (i < (int)GlobalsStatisch.AnzZPal)
                     {
                         CL3DGlobals.ZPalAnwender[i] = CL3DGlobals.ZellenPal[i];
                         i++;
@@ -490,7 +490,7 @@ namespace CL3D
                 if (CL3DGlobals.ZellenPal != CL3DGlobals.ZPalAnwender)
                 {
                     i = 0;
-                    while (i < 259)
+                    while (i < (int)GlobalsStatisch.AnzZPal)
                     {
                         CL3DGlobals.ZPalAnwender[i] = CL3DGlobals.ZellenPal[i];
                         i++;
