@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.DirectX.DirectSound;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
+using zenraTra;
 
 
 namespace CL3D
@@ -261,22 +262,22 @@ namespace CL3D
 		// depends only on the active tab.
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif8vcj.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif8vcj.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif8vcj.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif8vcj.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif8vcj.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif8vcj.htm");
 			break;
 		    case 7:
@@ -288,22 +289,22 @@ namespace CL3D
 	    {
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif4ysz.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif4ysz.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif4ysz.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif4ysz.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif4ysz.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif4ysz.htm");
 			break;
 		    case 7:
@@ -315,22 +316,22 @@ namespace CL3D
 	    {
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif1zdw.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif1zdw.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif1zdw.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif1zdw.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif1zdw.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif1zdw.htm");
 			break;
 		    case 7:
@@ -342,22 +343,22 @@ namespace CL3D
 	    {
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clifebenen.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clifebenen.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clifebenen.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clifebenen.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clifebenen.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clifebenen.htm");
 			break;
 		    case 7:
@@ -369,22 +370,22 @@ namespace CL3D
 	    {
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif3dgrafik.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif3dgrafik.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif3dgrafik.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif3dgrafik.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif3dgrafik.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif3dgrafik.htm");
 			break;
 		    case 7:
@@ -396,22 +397,22 @@ namespace CL3D
 	    {
 		switch(BGlobals.Help_Language)
 		    {
-		    case 1:
+		    case (int)BasisTexte.deutsch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clifklanggrafik.htm");
 			break;
-		    case 2:
+		    case (int)BasisTexte.englisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clifklanggrafik.htm");
 			break;
-		    case 3:
+		    case (int)BasisTexte.spanisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clifklanggrafik.htm");
 			break;
-		    case 4:
+		    case (int)BasisTexte.portugiesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clifklanggrafik.htm");
 			break;
-		    case 5:
+		    case (int)BasisTexte.italienisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clifklanggrafik.htm");
 			break;
-		    case 6:
+		    case (int)BasisTexte.franzoesisch:
 			System.Windows.Forms.Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clifklanggrafik.htm");
 			break;
 		    case 7:
