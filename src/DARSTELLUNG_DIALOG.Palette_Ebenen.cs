@@ -5,6 +5,7 @@ using System.Media;
 using System.Resources;
 using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
+using zenraTra;
 
 
 
@@ -253,22 +254,22 @@ namespace CL3D
             {
                 switch (BGlobals.Help_Language)
                 {
-                    case 1: /* deutsch */
+                    case (int)BasisTexte.deutsch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif45k7.htm");
                     break;
-                    case 2: /* englisch */
+                    case (int)BasisTexte.englisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif45k7.htm");
                         break;
-                    case 3: /* spanisch */
+                    case (int)BasisTexte.spanisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif45k7.htm");
                         break;
-                    case 4: /* portugiesisch */
+                    case (int)BasisTexte.portugiesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif45k7.htm");
                         break;
-                    case 5: /* italienisch */
+                    case (int)BasisTexte.italienisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif45k7.htm");
                         break;
-                    case 6: /* französisch */
+                    case (int)BasisTexte.franzoesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif45k7.htm"); //eigene Datei!
                         break;
                     case 7: /* sonstige */
@@ -280,22 +281,22 @@ namespace CL3D
             {
                 switch (BGlobals.Help_Language)
                 {
-                    case 1: /* deutsch */
+                    case (int)BasisTexte.deutsch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif45k7.htm#idh_hintergrunddialog");
                         break;
-                    case 2: /* englisch */
+                    case (int)BasisTexte.englisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif45k7.htm#idh_hintergrunddialog");
                         break;
-                    case 3: /* spanisch */
+                    case (int)BasisTexte.spanisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif45k7.htm#idh_hintergrunddialog");
                         break;
-                    case 4: /* portugiesisch */
+                    case (int)BasisTexte.portugiesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif45k7.htm#idh_hintergrunddialog");
                         break;
-                    case 5: /* italienisch */
+                    case (int)BasisTexte.italienisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif45k7.htm#idh_hintergrunddialog");
                         break;
-                    case 6: /* französisch */
+                    case (int)BasisTexte.franzoesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif45k7.htm#idh_hintergrunddialog"); //eigene Datei!
                         break;
                     case 7: /* sonstige */
@@ -307,22 +308,22 @@ namespace CL3D
             {
                 switch (BGlobals.Help_Language)
                 {
-                    case 1: /* deutsch */
+                    case (int)BasisTexte.deutsch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Deutsch.chm", "html/clif45k7.htm#idh_palettendialog");
                         break;
-                    case 2: /* englisch */
+                    case (int)BasisTexte.englisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_English.chm", "html/clif45k7.htm#idh_palettendialog");
                         break;
-                    case 3: /* spanisch */
+                    case (int)BasisTexte.spanisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Spanish.chm", "html/clif45k7.htm#idh_palettendialog");
                         break;
-                    case 4: /* portugiesisch */
+                    case (int)BasisTexte.portugiesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Portuguese.chm", "html/clif45k7.htm#idh_palettendialog");
                         break;
-                    case 5: /* italienisch */
+                    case (int)BasisTexte.italienisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_Italian.chm", "html/clif45k7.htm#idh_palettendialog");
                         break;
-                    case 6: /* französisch */
+                    case (int)BasisTexte.franzoesisch:
                         Help.ShowHelp(this, "Universum_des_Lebens_5_1_French.chm", "html/clif45k7.htm#idh_palettendialog"); //eigene Datei!
                         break;
                     case 7: /* sonstige */
