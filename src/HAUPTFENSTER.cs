@@ -805,7 +805,7 @@ namespace CL3D
             }
             int Spalten = CLife3D.LbS - CLife3D.EbS + 1;
             int Zeilen = CLife3D.LbZ - CLife3D.EbZ + 1;
-            int Breite = BGlobals.GDIPlusClientSize.Width / (CL3DGlobals.Grafikmodus == 204 ? 2 : 1);
+            int Breite = BGlobals.GDIPlusClientSize.Width / (CL3DGlobals.Grafikmodus == (int)GlobalsStatisch.CLGR_Z_UND_L ? 2 : 1);
             while (i > Min && (Spalten * Z_d[i] > Breite || Zeilen * Z_d[i] > BGlobals.GDIPlusClientSize.Height))
             {
                 i--;
