@@ -138,7 +138,7 @@ namespace CL3D
                 G.ClKlangtiefe = Tiefe;
                 G.ClSounds = Sounds;
                 G.ClKlangthema = Thema;
-                G.ClGrafikklangInit = 3;
+                G.ClGrafikklangInit = (int)CLGrafikklangInit.Klangfeld;
                 BGlobals.BPrj.ThreadSynchroEnde();
                 if (Ablaufdialog != null)
                 {

@@ -784,7 +784,7 @@ namespace CL3D
                     CLife3D.Klang_Init(CL3DGlobals.ClGrafikklangInit);
                     break;
             }
-            CL3DGlobals.ClGrafikklangInit = 0;
+            CL3DGlobals.ClGrafikklangInit = (int)CLGrafikklangInit.keine;
         }
 
         /// <summary>ZPGrvar: größte Zellengröße der aktiven Tabelle, bei der die besetzten Spalten und Zeilen ins Fenster passen.</summary>

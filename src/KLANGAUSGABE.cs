@@ -40,7 +40,7 @@ namespace CL3D
             }
             if (Ordnung == null || Ordnungsmodus != CL3DGlobals.ClKlangmodus)
             {
-                Klang_Init(6);
+                Klang_Init((int)CLGrafikklangInit.Klangreihenfolge);
             }
             if (Tonleiter == null || Tonleiter.Length != CL3DGlobals.Farbanzahl)
             {
@@ -107,14 +107,14 @@ namespace CL3D
         /// <summary>Anforderung aus ClGrafikklangInit (3 Klangfeld, 6 Reihenfolge, C_ANSCHLAG) umsetzen.</summary>
         public void Klang_Init(int Anforderung)
         {
-            if (Anforderung == 3)
+            if (Anforderung == (int)CLGrafikklangInit.Klangfeld)
             {
                 if (CL3DGlobals.DS_Art != 0)
                 {
                     CL3DGlobals.DSound.CLSKlangthema(new Rectangle(0, 0, 1000, 1000), new Point(0, 128), CL3DGlobals.ClKlangthema, false);
                 }
             }
-            else if (Anforderung == 6)
+            else if (Anforderung == (int)CLGrafikklangInit.Klangreihenfolge)
             {
                 Reihenfolge_bilden();
             }
