@@ -113,7 +113,7 @@ namespace zenraTra
         public UEBERDIALOG()
         {
             // The parameterless constructor defaults to language 1.
-            Language = 1;
+            Language = (int)BasisTexte.deutsch;
             InitializeComponent();
         }  
 
@@ -137,24 +137,24 @@ namespace zenraTra
                 // Auswertung Jetzt Startseite für Sprache ?
                 switch (Language)
                 {
-                    case 1:
+                    case (int)BasisTexte.deutsch:
                         // The address has no scheme; Process.Start hands it to the shell to
                         // resolve.
                         Process.Start("www.softwarehaus.example/Entwicklung.htm");
                         break;
-                    case 2:
+                    case (int)BasisTexte.englisch:
                         Process.Start("www.softwarehaus.example/English/Development.htm");
                         break;
-                    case 3:
+                    case (int)BasisTexte.spanisch:
                         Process.Start("www.softwarehaus.example/Spanish/Development.htm");
                         break;
-                    case 4:
+                    case (int)BasisTexte.portugiesisch:
                         Process.Start("www.softwarehaus.example/Portuguese/Development.htm");
                         break;
-                    case 5:
+                    case (int)BasisTexte.italienisch:
                         Process.Start("www.softwarehaus.example/Italian/Development.htm");
                         break;
-                    case 6:
+                    case (int)BasisTexte.franzoesisch:
                         Process.Start("www.softwarehaus.example/French/Development.htm");
                         break;
                     default: break;
