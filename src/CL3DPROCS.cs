@@ -158,28 +158,28 @@ namespace CL3D
                 return;
             }
             int l = BGlobals.User_Language - 1;
-            StatusBar.StatusBarPanelCollection Felder_ = Fenster.Statusleiste.Panels;
+            StatusBar.StatusBarPanelCollection Statusfelder = Fenster.Statusleiste.Panels;
 
             if ((Felder & 2) != 0)
             {
                 int Wort = Aktion == 4 ? 6 : CL3DGlobals.Ende || Fenster.Pause ? 7 : Aktion == 1 || Aktion == 3 ? 4 : 5;
-                Felder_[0].Text = CLIFE3D_TEXTE.StatusBarTexte[l, Wort];
+                Statusfelder[0].Text = CLIFE3D_TEXTE.StatusBarTexte[l, Wort];
             }
             if ((Felder & 16) != 0)
             {
-                Felder_[1].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 0] + " " + Generation;
+                Statusfelder[1].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 0] + " " + Generation;
             }
             if ((Felder & 4) != 0)
             {
-                Felder_[2].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 1] + " " + Ebene;
+                Statusfelder[2].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 1] + " " + Ebene;
             }
             if ((Felder & 32) != 0)
             {
-                Felder_[3].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 2] + " " + Zellen;
+                Statusfelder[3].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 2] + " " + Zellen;
             }
             if ((Felder & 8) != 0)
             {
-                Felder_[4].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 3] + " " + MausZellenPos.X + ", " + MausZellenPos.Y;
+                Statusfelder[4].Text = CLIFE3D_TEXTE.StatusBarTexte[l, 3] + " " + MausZellenPos.X + ", " + MausZellenPos.Y;
             }
             if ((Felder & (64 | 128)) != 0)
             {
@@ -194,7 +194,7 @@ namespace CL3D
                 {
                     Meldung = (Meldung + " " + CLIFE3D_TEXTE.StatusBarTexte[l, 11]).Trim();
                 }
-                Felder_[5].Text = Meldung;
+                Statusfelder[5].Text = Meldung;
             }
         }
 
