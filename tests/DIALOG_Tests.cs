@@ -8,7 +8,7 @@ namespace CL3D.Tests
 {
     /// <summary>
     /// Both dialogs opened from the main menu as the program opens them: typed values are checked
-    /// by the first commit's LostFocus handlers, Abbrechen restores the snapshot, OK keeps the tab.
+    /// by the dialogs' LostFocus handlers, Abbrechen restores the snapshot, OK keeps the tab.
     /// </summary>
     public class DIALOG_Tests : IDisposable
     {
