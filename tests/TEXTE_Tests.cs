@@ -18,7 +18,7 @@ namespace CL3D.Tests
             HAUPTFENSTER Hauptfenster = Programmstart.Starten(out BGlobals, out CL3DGlobals);
             try
             {
-                string[] Projektname = new string[6];
+                string[] Dialogtitel = new string[6];
                 for (int Sprache = 1; Sprache <= 6; Sprache++)
                 {
                     BGlobals.BasisHauptMenue.MenuItems[1].MenuItems[Sprache - 1].PerformClick();
@@ -29,12 +29,12 @@ namespace CL3D.Tests
                     Application.DoEvents();
                     Steuerelemente_pruefen(Hauptfenster.Ablauf_Dialog);
                     Steuerelemente_pruefen(Hauptfenster.Darstellung_Dialog);
-                    Projektname[Sprache - 1] = Hauptfenster.Ablauf_Dialog.Text;
+                    Dialogtitel[Sprache - 1] = Hauptfenster.Ablauf_Dialog.Text;
                     Hauptfenster.Ablauf_Dialog.Close();
                     Hauptfenster.Darstellung_Dialog.Close();
                     Application.DoEvents();
                 }
-                Assert.Equal(6, new System.Collections.Generic.HashSet<string>(Projektname).Count);
+                Assert.Equal(6, new System.Collections.Generic.HashSet<string>(Dialogtitel).Count);
             }
             finally
             {
