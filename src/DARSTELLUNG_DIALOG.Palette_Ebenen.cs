@@ -772,5 +772,47 @@ namespace CL3D
             Ebenen_MZ_TextBox.Text = CL3DGlobals.Ebenen_Mindestzeit.ToString();
         }
 
+        //***EBENEN-DARSTELLUNGSDIALOG: Schrittweite*****************************
+
+        private void Ebenen_SW_TextBox_LostFocus(System.Object sender, System.EventArgs e)
+        {
+            int i_Ebenen_Schrittweite = CL3DGlobals.Ebenen_Schrittweite;
+
+            try
+            {
+
+                Ebenen_SW_TextBox.Text.Trim();
+                CL3DGlobals.Ebenen_Schrittweite = Convert.ToInt32(Ebenen_SW_TextBox.Text);
+                if (CL3DGlobals.Ebenen_Schrittweite < 0)  //wenn Format nicht stimmt
+                    throw new Exception();
+
+                EbenenInit = true;
+                if (CL3DGlobals.Ebenen_Schrittweite <= Ebenen_SW_ScrollBar.Maximum)
+                    Ebenen_SW_ScrollBar.Value = CL3DGlobals.Ebenen_Schrittweite;
+                else
+                    Ebenen_SW_ScrollBar.Value = Ebenen_SW_ScrollBar.Maximum;
+                EbenenInit = false;
+
+            }
+            catch
+            {
+                SystemSounds.Hand.Play();
+
+                CL3DGlobals.Ebenen_Schrittweite = i_Ebenen_Schrittweite;
+                Ebenen_SW_TextBox.Text = i_Ebenen_Schrittweite.ToString();
+            }
+        }
+
+        private void Ebenen_SW_ScrollBar_ValueChanged(System.Object sender, System.EventArgs e)
+        {
+            if (EbenenInit || CL3DGlobals.Ebenen_Schrittweite == Ebenen_SW_ScrollBar.Value)
+                return;
+
+            if (Ebenen_SW_ScrollBar.Value >= 0)
+                CL3DGlobals.Ebenen_Schrittweite = Ebenen_SW_ScrollBar.Value;
+
+            Ebenen_SW_TextBox.Text = CL3DGlobals.Ebenen_Schrittweite.ToString();
+        }
+
     }
 }
