@@ -106,7 +106,7 @@ namespace CL3D
           hrctr = tp.GetChildAtPoint(hrpnt);
           hrpnt = hrctr.PointToClient(System.Windows.Forms.Control.MousePosition);
           Control subcontrol = hrctr.GetChildAtPoint(hrpnt);
-          string hrstr = DialogHilfe.GetHelpString(subcontrol); // GroupBox, die auch helpstrings haben, enth?lt vorrang
+          string hrstr = DialogHilfe.GetHelpString(subcontrol); // GroupBox, die auch helpstrings haben, enthält vorrang
           if (hrstr.Length != 0)
           { // entweder subcontrol mit eigenem hrstr
             hrctr = subcontrol; // oder has parent control control
@@ -136,7 +136,7 @@ namespace CL3D
         }
       }
       catch
-      { // keine Werte ?bergeben
+      { // keine Werte übergeben
         if (hrctr != null)
         {
           MessageBox.Show(AD_Texte.Dialogtexte[this.helplang, (int)ABLAUF_DIALOG_TEXTE.Dialogtext.NotNewHelp], CLIFE3D_TEXTE.ProjektTexte[this.helplang,(int)CLIFE3D_TEXTE.Projekttext.Projekt], MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -147,7 +147,7 @@ namespace CL3D
       hea.Handled = true;
     }
 
-    /// <summary>(Programm) Fenster mit X schlie?en </summary>
+    /// <summary>(Programm) Fenster mit X schließen </summary>
     /// <param name="obj">unbenutzt</param>
     /// <param name="ea">unbenutzt</param>
     protected void ABLAUF_DIALOG_FormClosing(System.Object obj, FormClosingEventArgs ea)
@@ -179,7 +179,7 @@ namespace CL3D
       }
     }
 
-    /// <summary>(Programm) Fenster mit OK schlie?en </summary>
+    /// <summary>(Programm) Fenster mit OK schließen </summary>
     /// <param name="sender">unbenutzt</param>
     /// <param name="e">unbenutzt</param>
     private void OKButton_Click(System.Object sender, System.EventArgs e)
@@ -198,7 +198,7 @@ namespace CL3D
       }
     }
 
-    /// <summary>Fenstereigenschaften wiederherstellen und schlie?en</summary>
+    /// <summary>Fenstereigenschaften wiederherstellen und schließen</summary>
     /// <param name="sender">unbenutzt</param>
     /// <param name="e">unbenutzt</param>
       private void AbbrechenButton_Click(System.Object sender, System.EventArgs e)
@@ -253,7 +253,7 @@ namespace CL3D
       }
 
     /// <summary>(Programm) Hilfedatei zu diesem Dialog aufrufen</summary>
-    /// <remarks>Aufruf ?ber den Schalter Hilfe</remarks>
+    /// <remarks>Aufruf über den Schalter Hilfe</remarks>
     /// <param name="sender">unbenutzt</param>
     /// <param name="e">unbenutzt</param>
     private void HilfeButton_Click(System.Object sender, System.EventArgs e)
@@ -473,7 +473,7 @@ namespace CL3D
     }
 
     /// <summary>(Programm) Berechnung starten und pausieren</summary>
-    /// <remarks>?ber den Schalter Pause, hat den gleichen Effekt wie Strg+Esc, aber zus?tzlich Sofortanzeige bei Stop</remarks>
+    /// <remarks>Über den Schalter Pause, hat den gleichen Effekt wie Strg+Esc, aber zusätzlich Sofortanzeige bei Stop</remarks>
     private void PauseButton_Click(System.Object sender, System.EventArgs e)
     {
       // When Aktion is 4, the start/pause menu item is clicked twice. Otherwise it is clicked
@@ -485,7 +485,7 @@ namespace CL3D
       this.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[0].PerformClick();
     }
 
-    /// <summary>(Programm) ?ffnet die Informationsfensterseite</summary>
+    /// <summary>(Programm) öffnet die Informationsfensterseite</summary>
     private void InfoButton_Click(object sender, EventArgs e)
     {
       this.BGlobals.BasisHauptMenue.MenuItems[2].MenuItems[5].PerformClick();
@@ -494,7 +494,7 @@ namespace CL3D
     #region Seite-Generationen
 
     /// <summary>(Generationen) Dialogseitenanzeige und Dialogtexte initialisieren</summary>
-    /// <param name="Kontrollen_Init">Kontrolle wird initialisiert, falls sie gel?scht wurde</param>
+    /// <param name="Kontrollen_Init">Kontrolle wird initialisiert, falls sie gelöscht wurde</param>
     /// <param name="Text_Init">setzt Fenstertexte neu</param>
     public void Generationen_Init(bool Kontrollen_Init, bool Text_Init)
     { int i;
@@ -516,7 +516,7 @@ namespace CL3D
     	  // The test version cannot load or save rule files and allows only picking listed rules,
     	  // with no typed rules.
     	  if(BGlobals.TESTVERSION)
-	      { // keine externe Daten laden (f?r andere Programme unbrauchbar)
+	      { // keine externe Daten laden (für andere Programme unbrauchbar)
 	        this.RR_Laden_Button.Enabled = this.RR_Speichern_Button.Enabled = false;
     		  this.Rechenregel_ComboBox.DropDownStyle=ComboBoxStyle.DropDownList;
  	      }
@@ -577,7 +577,7 @@ namespace CL3D
         // The cancel snapshot is taken only on the first init after opening. AbbrechenButton_Click
         // restores exactly these values.
         if (!CL3DGlobals.Ablaufdialog_Init)
-        {  // Initialisierung beim ?ffnen erforderlich
+        {  // Initialisierung beim Öffnen erforderlich
           CL3DGlobals.AbbrRRLeben = CL3DGlobals.RRLeben;
           CL3DGlobals.AbbrRRNeue = CL3DGlobals.RRNeue;
           CL3DGlobals.AbbrMindestzeit = CL3DGlobals.Mindestzeit;
@@ -597,7 +597,7 @@ namespace CL3D
       }
     }
 
-    /// <summary>(Generationen) Aktive Rechenregel ?ndern</summary>
+    /// <summary>(Generationen) Aktive Rechenregel ändern</summary>
     /// <remarks>beim Ausw&auml;hlen</remarks>
   	private void Rechenregel_ComboBox_SelectedIndexChanged(System.Object sender, System.EventArgs e)
     { String rrliste;
